@@ -85,6 +85,11 @@ namespace Ch6VBEx3
 		{
 		}
 
+		public override object GetInitializer(Type serviceType)
+		{
+			return this.GetType();
+		}
+
 		public override object GetInitializer(LogicalMethodInfo methodInfo, SoapExtensionAttribute attribute)
 		{
 			// The log file path returned here is passed to Initialize for each request that uses

@@ -78,6 +78,11 @@ namespace VBParmEncoder
 			Stream m_stmOld, m_stmNew; 
 			string m_strFilename;
 		    
+			public override object GetInitializer( Type serviceType ) 
+			{
+				return this.GetType();
+			}
+
 			public override object GetInitializer( LogicalMethodInfo methodInfo, 
 				SoapExtensionAttribute attribute) 
 			{    

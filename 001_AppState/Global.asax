@@ -1,0 +1,1 @@
+<%@ Application Inherits="AppState.Global" Language="C#" %>

@@ -1,0 +1,1 @@
+<%@ Application Inherits="Ch6VBEx3.Global" Language="C#" %>

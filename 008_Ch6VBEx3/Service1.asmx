@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="Ch6VBEx3.Service1" %>

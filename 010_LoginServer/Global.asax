@@ -1,0 +1,1 @@
+<%@ Application Inherits="LoginServer.Global" Language="C#" %>

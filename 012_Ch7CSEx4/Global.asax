@@ -1,0 +1,1 @@
+<%@ Application Inherits="Ch7CSEx4.Global" Language="C#" %>

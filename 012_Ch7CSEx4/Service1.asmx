@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="Ch7CSEx4.Service1" %>

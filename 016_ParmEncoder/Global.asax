@@ -1,0 +1,1 @@
+<%@ Application Inherits="ParmEncoder.Global" Language="C#" %>

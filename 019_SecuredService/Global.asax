@@ -1,0 +1,1 @@
+<%@ Application Inherits="SecuredService.Global" Language="C#" %>

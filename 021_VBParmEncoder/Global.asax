@@ -1,0 +1,1 @@
+<%@ Application Inherits="VBParmEncoder.Global" Language="C#" %>

@@ -1,0 +1,1 @@
+<%@ Application Inherits="TipOfTheDay.Global" Language="C#" %>
