@@ -21,6 +21,8 @@ apps=(
   /SecuredService:019_SecuredService
   /VBParmEncoder:021_VBParmEncoder
   /TipOfTheDay:023_TipOfTheDay
+  /SimpleCalc:stubs/SimpleCalc
+  /Ch1WebService:stubs/Ch1WebService
 )
 
 stop() {
@@ -42,6 +44,8 @@ mkdir -p "$run/tmp"
 
 # data the parts change at run time is copied once, so the tracked files stay as they are
 [[ -f $run/tips.xml ]] || cp "$top/023_TipOfTheDay/tips.xml" "$run/tips.xml"
+# the database of AppState, FingerService, LoginServer and SecuredService, made from their schemas
+[[ -f $run/parts.db ]] || cat "$top"/{001_AppState/AppState,009_FingerService/Residents,010_LoginServer/UserInfo}.sql | sqlite3 "$run/parts.db"
 
 list=""
 for a in "${apps[@]}"; do list+="${list:+,}${a%%:*}:$top/${a#*:}"; done

@@ -47,13 +47,13 @@ namespace Ch7CSEx4 {
 
 		public SoapDecrypter () {
 
-			// placeholder: set the shared DES key here
+			// the shared DES key and IV: the ones the client's SoapEncrypter encrypts with
 			m_key = new byte[8];
-			m_key[0] = 0; m_key[1] = 0; m_key[2] = 0; m_key[3] = 0;
-			m_key[4] = 0; m_key[5] = 0; m_key[6] = 0; m_key[7] = 0;
+			m_key[0] = 1; m_key[1] = 2; m_key[2] = 3; m_key[3] = 4;
+			m_key[4] = 5; m_key[5] = 6; m_key[6] = 7; m_key[7] = 8;
 			m_iv = new byte[8];
-			m_iv[0] = 69; m_iv[1] = 148; m_iv[2] = 67; m_iv[3] = 76; 
-			m_iv[4] = 139; m_iv[5] = 21; m_iv[6] = 89; m_iv[7] = 247; 
+			m_iv[0] = 8; m_iv[1] = 7; m_iv[2] = 6; m_iv[3] = 5; 
+			m_iv[4] = 4; m_iv[5] = 3; m_iv[6] = 2; m_iv[7] = 1; 
 		}
 		
 

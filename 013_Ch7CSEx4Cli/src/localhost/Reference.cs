@@ -117,18 +117,18 @@ namespace Ch7CSEx4Cli.localhost {
         {
             switch ( message.Stage )
             {
-                case SoapMessageStage.BeforeSerialize:
+                case SoapMessageStage.AfterSerialize:
                     EncryptInput( message );
                     break;
 
-                case SoapMessageStage.AfterDeserialize:
+                case SoapMessageStage.BeforeDeserialize:
                     LogOutput( message );
                     break;
 
-                case SoapMessageStage.BeforeDeserialize:
+                case SoapMessageStage.AfterDeserialize:
                     break;
 
-                case SoapMessageStage.AfterSerialize:
+                case SoapMessageStage.BeforeSerialize:
                     break;
 
                 default:
