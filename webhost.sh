@@ -29,7 +29,9 @@ stop() {
   if [[ -f $run/nginx.pid ]]; then nginx -c "$run/nginx.conf" -s stop 2>/dev/null || true; fi
   if [[ -f $run/fastcgi.pid ]]; then
     pid=$(cat "$run/fastcgi.pid")
-    # ending the server ends the applications, which runs their Application_End
+    # killing the server does not end its applications: a touched Web.config ends each one
+    # first, which runs its Application_End
+    for a in "${apps[@]}"; do touch -c "$top/${a#*:}/Web.config"; done; sleep 2
     kill "$pid" 2>/dev/null || true
     for _ in $(seq 50); do kill -0 "$pid" 2>/dev/null || break; sleep 0.2; done
     kill -9 "$pid" 2>/dev/null || true

@@ -21,7 +21,7 @@ namespace AuthClient.localhost1 {
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetServerTime", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Diagnostics.DebuggerStepThroughAttribute()]
-        public string GetServerTime(string strAuthToken) {
+        public string GetServerTime([System.Xml.Serialization.XmlElementAttribute("strSessionToken")] string strAuthToken) {
             // The token is the only argument; the service itself decides whether it is accepted.
             object[] results = this.Invoke("GetServerTime", new object[] {
                         strAuthToken});
