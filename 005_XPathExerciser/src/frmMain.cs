@@ -236,7 +236,6 @@ namespace XPathExerciser
 		[STAThread()]
 		public static void Main()
 		{
-			System.Threading.Thread.CurrentThread.ApartmentState = System.Threading.ApartmentState.STA;
 			Application.Run(new frmMain());
 		}
 		

@@ -10,7 +10,7 @@ namespace SHDocVw {
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("8856f961-340a-11d0-a96b-00c04fd705a2")]
-    public class WebBrowser : __WebBrowser, DWebBrowserEvents2_Event, DWebBrowserEvents_Event {
+    public class WebBrowser : __WebBrowser {
         /// <summary>
         /// Sinks advised on m_DWebBrowserEvents2CP, one per subscription, shared by every
         /// DWebBrowserEvents2 event. Null before the first add and again after the last remove.
