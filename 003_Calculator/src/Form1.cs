@@ -401,6 +401,11 @@ namespace Calculator
 			return bRet;
 		}
 
+		private void ResetCursor()
+		{
+			Cursor.Current = Cursors.Default;
+		}
+
 		#endregion
 
 		#region Menu Selections

@@ -19,7 +19,13 @@ namespace Calculator.com.bralavia.dotnet {
         public SimpleCalc() {
             // This is the default endpoint. Every call made through this instance goes here unless
             // Url is set again.
-            this.Url = "http://calc.example/ws/b2/calc/SimpleCalc.asmx";
+            string urlSetting = System.Configuration.ConfigurationSettings.AppSettings["Calculator.com.bralavia.dotnet.SimpleCalc"];
+            if ((urlSetting != null)) {
+                this.Url = string.Concat(urlSetting, "");
+            }
+            else {
+                this.Url = "http://calc.example/ws/b2/calc/SimpleCalc.asmx";
+            }
         }
         
         [System.Diagnostics.DebuggerStepThroughAttribute()]
