@@ -9,13 +9,13 @@ using Xunit;
 
 namespace Tests
 {
-    // Both exercisers' tests open modal windows, found through Application.OpenForms: they run one
-    // at a time.
+    // The forms' tests (the exercisers, the calculator, Ch1Client) open modal windows, found
+    // through Application.OpenForms: they run one at a time.
     [CollectionDefinition("Exercisers")]
     public class ExercisersCollection { }
 
     /// <summary>
-    /// Drives the XPath and XSL exercisers' forms in this process: each test runs on its own
+    /// Drives the programs' forms in this process: each test runs on its own
     /// single-threaded apartment thread, as the programs' Main does, clicks the forms' buttons and
     /// answers the modal windows (file dialogs, message boxes, view forms) that the handlers open.
     /// </summary>
