@@ -87,6 +87,28 @@ namespace Tests
         }
 
         [Fact]
+        public void ASecondOperatorRunsThePendingOneOrTakesItsPlace()
+        {
+            Calc(form =>
+            {
+                Assert.Equal("12", Press(form, "7 + 5 *"));
+                Assert.Equal("24", Press(form, "2 ="));
+                Assert.Equal("5", Press(form, "8 + - 3 ="));
+            });
+        }
+
+        [Fact]
+        public void NegateAndMemoryWithNothingTypedChangeNothing()
+        {
+            Calc(form =>
+            {
+                Assert.Equal("0", Press(form, "+/- M+"));
+                Assert.Equal("4", Press(form, "4 * +/- M+"));
+                Assert.Equal("8", Press(form, "2 ="));
+            });
+        }
+
+        [Fact]
         public void MemoryKeepsTheTypedOperandUntilCleared()
         {
             Calc(form =>

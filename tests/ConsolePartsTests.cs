@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using Xunit;
@@ -64,12 +66,29 @@ namespace Tests
         }
 
         [Fact]
+        public void ConcurrentCallsAreAllAnswered()
+        {
+            var pt = new VBParmEncoderClient.localhost.Point { x = 5, y = 10 };
+            System.Net.ServicePointManager.FindServicePoint(new Uri(new VBParmEncoderClient.localhost.Service1().Url)).ConnectionLimit = 20;
+            var calls = Enumerable.Range(0, 20).Select(i => Task.Factory.StartNew(() => new VBParmEncoderClient.localhost.Service1().WrapParms("Testing...", pt), TaskCreationOptions.LongRunning)).ToArray();
+
+            foreach (var call in calls)
+                Assert.Equal("The input string was 'Testing...', and the point values were 5 and 10", call.Result);
+        }
+
+        [Fact]
         public void HeaderIsSentAndEchoedBack()
         {
             long before = LogLength();
 
             Assert.Contains("The Web Service returned 'This is a test!'", Programs.Run("014_Ch7VBEx3", "Ch7VBEx3.exe"));
             Assert.True(LogLength() > before);
+        }
+
+        [Fact]
+        public void CallWithoutTheHeaderReturnsNoText()
+        {
+            Assert.Null(new Ch7VBEx3.localhost.Service1().Foo());
         }
 
         [Fact]

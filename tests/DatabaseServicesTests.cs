@@ -1,10 +1,12 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using Mono.Data.Sqlite;
+using Mono.Unix;
 using Xunit;
 
 namespace Tests
@@ -40,6 +42,13 @@ namespace Tests
                 conn.Open();
                 return cmd.ExecuteScalar();
             }
+        }
+
+        /// <summary>The web host's open handles on the database file.</summary>
+        static int DbHandles()
+        {
+            string fds = "/proc/" + File.ReadAllText(Path.Combine(Programs.HostFolder, "fastcgi.pid")).Trim() + "/fd";
+            return Directory.GetFiles(fds).Count(fd => (UnixPath.TryReadLink(fd) ?? "").EndsWith("parts.db"));
         }
 
         static DateTime Lease() => new DateTime(long.Parse((string)Sql("SELECT lease FROM UserInfo WHERE username = ?", "sampleuser")));
@@ -131,6 +140,23 @@ namespace Tests
             Sql("UPDATE UserInfo SET lease = ? WHERE username = ?", DateTime.Now.AddSeconds(-1).Ticks.ToString(), "sampleuser");
 
             Assert.Equal("Client.AuthenticationError.LoginTimeout", FaultCode(() => new AuthClient.localhost1.Service1().GetServerTime(token)));
+        }
+
+        [Fact]
+        public void FingerFailedLoginsAndTimedOutTokensLeaveNoConnectionOpen()
+        {
+            string token = Login();
+            Sql("UPDATE UserInfo SET lease = ? WHERE username = ?", DateTime.Now.AddSeconds(-1).Ticks.ToString(), "sampleuser");
+
+            foreach (Action call in new Action[] {
+                () => new FingerProxy().Finger("Grace", "Hopper"),
+                () => FaultCode(() => new AuthClient.localhost.Service1().Login("sampleuser", "wrong")),
+                () => FaultCode(() => new AuthClient.localhost1.Service1().GetServerTime(token)) })
+            {
+                int before = DbHandles();
+                call();
+                Assert.InRange(DbHandles(), 0, before);
+            }
         }
 
         [Fact]

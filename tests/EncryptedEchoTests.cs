@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading.Tasks;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using Xunit;
@@ -15,13 +17,13 @@ namespace Tests
         [Fact]
         public void EncryptedRequestIsDecryptedAndEchoed()
         {
-            string clientLog = Path.Combine(Directory.GetCurrentDirectory(), @"C:\EncryptLog.txt");
+            string clientLog = Path.Combine(Programs.Root, "013_Ch7CSEx4Cli", "bin", @"C:\EncryptLog.txt");
             string serviceLog = Path.Combine(Programs.HostFolder, @"C:\DecryptLog.txt");
             int clientBefore = Read(clientLog).Length, serviceBefore = Read(serviceLog).Length;
 
-            string ret = new Ch7CSEx4Cli.localhost.Service1().EchoTest("This is a test!");
+            string output = Programs.Run("013_Ch7CSEx4Cli", "EchoClient.exe");
 
-            Assert.Equal("This is a test!", ret);
+            Assert.StartsWith("Returned string was 'This is a test!'", output);
             string sent = Read(clientLog).Substring(clientBefore);
             Assert.Contains("<strEchoMe>Xid+pqQ89cEYSzE/zcKTHg==</strEchoMe>", sent);
             Assert.Contains("<EchoTestResult>This is a test!</EchoTestResult>", sent);
@@ -39,13 +41,24 @@ namespace Tests
         }
 
         [Fact]
-        public void TextNotEncryptedWithTheSharedKeyComesBackAsSent()
+        public void ConcurrentCallsAreAllDecryptedAndEchoed()
+        {
+            System.Net.ServicePointManager.FindServicePoint(new Uri(new PlainEcho().Url)).ConnectionLimit = 20;
+            var calls = Enumerable.Range(0, 20).Select(i => Task.Factory.StartNew(() => new PlainEcho().EchoTest("Xid+pqQ89cEYSzE/zcKTHg=="), TaskCreationOptions.LongRunning)).ToArray();
+
+            foreach (var call in calls)
+                Assert.Equal("This is a test!", call.Result);
+        }
+
+        [Fact]
+        public void TextNotEncryptedWithTheSharedKeyFaults()
         {
             var des = new DESCryptoServiceProvider();
             byte[] plain = Encoding.UTF8.GetBytes("This is a test!");
             string otherKey = Convert.ToBase64String(des.CreateEncryptor(new byte[] { 9, 9, 7, 7, 5, 5, 3, 3 }, new byte[8]).TransformFinalBlock(plain, 0, plain.Length));
 
-            Assert.Equal(otherKey, new PlainEcho().EchoTest(otherKey));
+            Assert.Throws<SoapException>(() => new PlainEcho().EchoTest(otherKey));
+            Assert.Throws<SoapException>(() => new PlainEcho().EchoTest("This is a test!"));
         }
     }
 }

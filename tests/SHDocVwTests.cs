@@ -119,6 +119,20 @@ namespace Tests
         }
 
         [Theory, MemberData(nameof(Classes))]
+        public void RemovingWithNoHandlerOnTheInterfaceChangesNothing(string name)
+        {
+            var b = new Browser(name);
+            b.Events.NavigateComplete -= b.OnNavigateComplete;
+            b.Events2.DocumentComplete += b.OnDocumentComplete;
+            b.Events2.DocumentComplete -= b.OnDocumentComplete;
+
+            b.Events2.DocumentComplete -= b.OnDocumentComplete;
+
+            Assert.False(b.Connected("DWebBrowserEvents2"));
+            Assert.Empty(b.Navigate("a"));
+        }
+
+        [Theory, MemberData(nameof(Classes))]
         public void TheTwoInterfacesKeepSeparateConnections(string name)
         {
             var b = new Browser(name);

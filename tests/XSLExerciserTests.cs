@@ -13,7 +13,7 @@ namespace Tests
     [Collection("Exercisers")]
     public class XSLExerciserTests
     {
-        const string Output = "<titles><t>First</t><t>Second</t></titles>";
+        const string Output = "<titles><t>First</t><t>Deuxième</t></titles>";
 
         static MainForm Open()
         {

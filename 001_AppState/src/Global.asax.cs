@@ -38,9 +38,18 @@ namespace AppState
         [WebMethod]
         public int Hits()
         {
-            //Spara nya antalet Hits i appstate
-            Application["Hits"]=Convert.ToString(Convert.ToInt32(Application["Hits"])+1);
-            return Convert.ToInt32(Application["Hits"]);
+            // Locked, so concurrent calls lose no hit
+            Application.Lock();
+            try
+            {
+                //Spara nya antalet Hits i appstate
+                Application["Hits"]=Convert.ToString(Convert.ToInt32(Application["Hits"])+1);
+                return Convert.ToInt32(Application["Hits"]);
+            }
+            finally
+            {
+                Application.UnLock();
+            }
 
         }
     }

@@ -28,14 +28,21 @@ namespace AppState
             OleDbCommand cmd = new OleDbCommand(GetData, conn);
             OleDbDataAdapter adapter = new OleDbDataAdapter(cmd);
             conn.Open();
-            // Only the first row is read, and its second column becomes the starting count. It is
-            // stored as a string, in the same form the web method writes. An empty table throws
-            // here.
-            adapter.Fill(ds, "AppState");
-           
+            try
+            {
+                // Only the first row is read, and its second column becomes the starting count. It is
+                // stored as a string, in the same form the web method writes. An empty table throws
+                // here.
+                adapter.Fill(ds, "AppState");
+               
 
-            //Läs in sparad data
-            Application["Hits"]=ds.Tables[0].Rows[0][1].ToString();
+                //Läs in sparad data
+                Application["Hits"]=ds.Tables[0].Rows[0][1].ToString();
+            }
+            finally
+            {
+                conn.Close();
+            }
 
 
 
@@ -78,15 +85,22 @@ namespace AppState
             OleDbCommand cmd = new OleDbCommand(GetData, conn);
             OleDbDataAdapter adapter = new OleDbDataAdapter(cmd);
             conn.Open();
-            adapter.Fill(ds, "AppState");
-            // The table is read again so the first row can be overwritten in place. Column 0 is
-            // set to 1 and column 1 to the current count.
-            ds.Tables[0].Rows[0][0]=1;
-            ds.Tables[0].Rows[0][1]=Convert.ToInt32(Application["Hits"]);
-            // The builder derives the update command from the SELECT. This needs a primary key or
-            // unique column in the returned table.
-            OleDbCommandBuilder builder = new OleDbCommandBuilder(adapter);
-            adapter.Update(ds, "AppState");
+            try
+            {
+                adapter.Fill(ds, "AppState");
+                // The table is read again so the first row can be overwritten in place. Column 0 is
+                // set to 1 and column 1 to the current count.
+                ds.Tables[0].Rows[0][0]=1;
+                ds.Tables[0].Rows[0][1]=Convert.ToInt32(Application["Hits"]);
+                // The builder derives the update command from the SELECT. This needs a primary key or
+                // unique column in the returned table.
+                OleDbCommandBuilder builder = new OleDbCommandBuilder(adapter);
+                adapter.Update(ds, "AppState");
+            }
+            finally
+            {
+                conn.Close();
+            }
            
         }
 	}

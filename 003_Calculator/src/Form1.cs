@@ -178,16 +178,19 @@ namespace Calculator
 		private void cmdNegate_Click(object sender, System.EventArgs e)
 		{
 			long lVal = 0;
+			// With no digit typed yet there is no operand to negate.
+			if (false == m_bRegValid && (eState.ArgX == m_eState || eAction.None != m_eAction))
+				return;
 			// Negation computes 0 - value and stores the text back, so later digits follow the
 			// sign: "12" becomes "-12", and a 3 then gives "-123".
 			if (eState.ArgX == m_eState)
 			{
-				lVal -= Convert.ToInt32(m_strX, 10);
+				lVal -= Convert.ToInt64(m_strX, 10);
 				m_strX = Convert.ToString(lVal, 10);
 			}
 			else if (eAction.None != m_eAction)
 			{
-				lVal -= Convert.ToInt32(m_strY, 10);
+				lVal -= Convert.ToInt64(m_strY, 10);
 				m_strY = Convert.ToString(lVal, 10);
 			}
 			else
@@ -227,11 +230,14 @@ namespace Calculator
 
 		private void cmdMPlus_Click(object sender, System.EventArgs e)
 		{
-			// Memory stores the operand being typed, not the accumulator.
+			// Memory stores the operand being typed, not the accumulator, and keeps its value
+			// while none is typed.
+			if (false == m_bRegValid)
+				return;
 			if (eState.ArgX == m_eState)
-				m_lMem = Convert.ToInt32(m_strX, 10);
+				m_lMem = Convert.ToInt64(m_strX, 10);
 			else
-				m_lMem = Convert.ToInt32(m_strY, 10);
+				m_lMem = Convert.ToInt64(m_strY, 10);
 		}
 
 		private void cmdMClr_Click(object sender, System.EventArgs e)
@@ -274,6 +280,16 @@ namespace Calculator
 			}
 			else
 			{
+				// With an operator pending, a typed Y runs it first, as equals would: 7 + 5 ×
+				// makes X "12". Without a Y the new operator only takes the pending one's place.
+				if (eAction.None != m_eAction && false == m_bRegValid)
+				{
+					m_eAction = action;
+					return;
+				}
+				// A failed run keeps the operation pending; a divide by zero has started over.
+				if (eAction.None != m_eAction && (false == Invoke() || eState.ArgX == m_eState))
+					return;
 				// Chaining uses the accumulator as the new X. After 7 + 5 = 12, pressing × makes X
 				// "12" and waits for Y.
 				m_strX = Convert.ToString(m_lAccumulator, 10);
@@ -335,8 +351,8 @@ namespace Calculator
 				}
 
 				// Get the 'X' and 'Y' arguments
-				long	lArgX = Convert.ToInt32(m_strX, 10);
-				long	lArgY = Convert.ToInt32(m_strY, 10);
+				long	lArgX = Convert.ToInt64(m_strX, 10);
+				long	lArgY = Convert.ToInt64(m_strY, 10);
 
 				// Perform the calculator operation
 				switch (m_eAction)
@@ -389,7 +405,7 @@ namespace Calculator
 			catch (Exception ex)
 			{
 				// Parse errors and service faults both land here. The accumulator keeps its
-				// previous value, and the caller still clears the action.
+				// previous value; Execute still clears the action, a chained operator keeps it.
 				MessageBox.Show(ex.Message, "Calculator Error", 
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
 				bRet = false;

@@ -278,7 +278,7 @@ namespace XPathExerciser
 										   ref objMissing);
 
 					// The query controls stay disabled until a file has been chosen, so a query
-					// never runs before one is picked.
+					// never runs before one is picked; a file that fails to load disables them again.
 					cmdQuery.Enabled = true;
 					txtQuery.Enabled = true;
 
@@ -299,6 +299,9 @@ namespace XPathExerciser
 			}
 			catch (Exception objErrExc)
 			{
+				// No query runs against the previous document while the new file is shown.
+				cmdQuery.Enabled = false;
+				txtQuery.Enabled = false;
 				Interaction.MsgBox(objErrExc.Message, MsgBoxStyle.Critical, "XPath Exerciser Error");
 			}			  
 		}

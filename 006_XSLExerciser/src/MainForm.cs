@@ -181,15 +181,15 @@ namespace XSLExerciser
 				m_stmOutput = new MemoryStream();
 				// The same encoding must decode the bytes below, or the string would not match
 				// what the writer produced.
-				ASCIIEncoding ascii = new ASCIIEncoding();
-				XmlTextWriter myWriter = new XmlTextWriter(m_stmOutput, ascii);
+				UTF8Encoding utf8 = new UTF8Encoding();
+				XmlTextWriter myWriter = new XmlTextWriter(m_stmOutput, utf8);
 				
 				//Transform and put results into string variable
 				myXslTrans.Transform(m_objXMLDoc, null, myWriter);
 				// ToArray copies the whole buffer whatever the current position is, so no rewind
 				// is needed before building the string.
 				byte[] arrOutput = (m_stmOutput).ToArray();
-				m_strXMLOutput = ascii.GetString(arrOutput);
+				m_strXMLOutput = utf8.GetString(arrOutput);
 				
 				//If user requested save of output, use StreamReader and StreamWriter to
 				//write the xml to file

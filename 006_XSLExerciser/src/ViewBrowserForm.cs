@@ -56,11 +56,10 @@ namespace XSLExerciser
 			try
 			{
 				FileStream fOut = new FileStream(strPath, System.IO.FileMode.Create);
-				ASCIIEncoding ascii = new ASCIIEncoding();
-				byte[] objByteOut = ascii.GetBytes(m_strXMLOutput);
+				UTF8Encoding utf8 = new UTF8Encoding();
+				byte[] objByteOut = utf8.GetBytes(m_strXMLOutput);
 				
-				// ASCII gives one byte per character, so the string length equals the byte count.
-				fOut.Write(objByteOut, 0, m_strXMLOutput.Length);
+				fOut.Write(objByteOut, 0, objByteOut.Length);
 				fOut.Close();
 
 				//Set up parameters for Webbrowser navigate call and launch page.
@@ -74,8 +73,7 @@ namespace XSLExerciser
 				{
 					// Errors from the delete are swallowed so they cannot replace an exception
 					// thrown by the write or the navigate.
-					IsolatedStorageFile iso = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Domain | IsolatedStorageScope.Assembly, null, null);
-					iso.DeleteFile(strPath);
+					File.Delete(strPath);
 				}
 				catch(System.Exception)
 				{

@@ -80,6 +80,8 @@ namespace Ch6VBEx3
 		private System.IO.Stream m_stmOld;
 		private System.IO.Stream m_stmNew;
 		private string m_strFilename;
+		// Calls of this service log one at a time, so no entry overwrites another.
+		private static readonly object m_logLock = new object();
 
 		public SoapDumper()
 		{
@@ -113,11 +115,11 @@ namespace Ch6VBEx3
 					break;
 
 				case System.Web.Services.Protocols.SoapMessageStage.AfterSerialize:
-					this.LogOutput(message);
+					lock (m_logLock) this.LogOutput(message);
 					break;
 
 				case System.Web.Services.Protocols.SoapMessageStage.BeforeDeserialize:
-					this.LogInput(message);
+					lock (m_logLock) this.LogInput(message);
 					break;
 
 				case System.Web.Services.Protocols.SoapMessageStage.AfterDeserialize:
@@ -143,7 +145,7 @@ namespace Ch6VBEx3
 		public void LogOutput(SoapMessage message)
 		{
 		    // write the outgoing message to a file:
-			System.IO.FileStream file = new System.IO.FileStream(m_strFilename, System.IO.FileMode.Append, System.IO.FileAccess.Write);
+			System.IO.FileStream file = new System.IO.FileStream(m_strFilename, System.IO.FileMode.Append, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(file);
 			m_stmNew.Position = 0;
 
@@ -163,7 +165,7 @@ namespace Ch6VBEx3
 		public void LogInput(SoapMessage message)
 		{
 		    // write the incoming message to a file
-			System.IO.FileStream file = new System.IO.FileStream(m_strFilename, System.IO.FileMode.Append, System.IO.FileAccess.Write);
+			System.IO.FileStream file = new System.IO.FileStream(m_strFilename, System.IO.FileMode.Append, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(file);
 
 			// receive the incoming SOAP request:
@@ -222,6 +224,10 @@ namespace Ch6VBEx3
 		[WebMethod]
 		public string Foo()
 		{
+		    // A call without the header has no text to return.
+		    if (m_foo == null)
+		        return null;
+
 		    // A Header object is passed. This object contains
 		    // a Boolean property called DidUnderstand. This
 		    // property is set to true here.

@@ -63,8 +63,15 @@ namespace FingerService
                 
                 // Open the connection and fill the data set
                 conn.Open();
-                // Fill puts the rows in a table named "Residents".
-                myAdap.Fill( ds, "Residents" );
+                try
+                {
+                    // Fill puts the rows in a table named "Residents".
+                    myAdap.Fill( ds, "Residents" );
+                }
+                finally
+                {
+                    conn.Close();
+                }
             }
             // dump error and ds without data set.
             catch( Exception ex )

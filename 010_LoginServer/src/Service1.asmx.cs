@@ -25,8 +25,9 @@ namespace LoginServer
 		
 		m_strWellKnownGuid = "{33EEA85E-D343-4a6f-A8DC-293A3EBB4C31}";
 
-		m_key = new byte[8]  { 0x11, 0x22, 0x33, 0x44, 0x55, 0x66, 0x77, 0x88 } ;
-		m_iv = new byte[8] { 0x67, 0xb3, 0xd8, 0xc7, 0x25, 0x35, 0x7a, 0x91 } ;
+		// the token's DES key and IV, shared with SecuredService, are settings in Web.config
+		m_key = Convert.FromBase64String(System.Configuration.ConfigurationSettings.AppSettings["DESKey"]);
+		m_iv = Convert.FromBase64String(System.Configuration.ConfigurationSettings.AppSettings["DESIV"]);
 	}
 
 	#region Component Designer generated code
@@ -68,16 +69,16 @@ namespace LoginServer
 
 		Byte[] bytes = new Byte [4096];
 		MemoryStream memStream = new MemoryStream(bytes);
-		DES des =new DESCryptoServiceProvider();
-		
-		CryptoStream encStream = new CryptoStream( memStream, des.CreateEncryptor(m_key, m_iv), CryptoStreamMode.Write );
+		using (DES des =new DESCryptoServiceProvider())
+		using (CryptoStream encStream = new CryptoStream( memStream, des.CreateEncryptor(m_key, m_iv), CryptoStreamMode.Write ))
+		{
+			encStream.Write(inputbytes, 0, input.Length);
+			encStream.FlushFinalBlock();
 
-		encStream.Write(inputbytes, 0, input.Length);
-		encStream.FlushFinalBlock();
+			Debug.WriteLine(Convert.ToString(memStream.Position));
 
-		Debug.WriteLine(Convert.ToString(memStream.Position));
-
-		return Convert.ToBase64String(bytes, 0, (int) memStream.Position);
+			return Convert.ToBase64String(bytes, 0, (int) memStream.Position);
+		}
 	}
 
 	[WebMethod]
@@ -105,33 +106,38 @@ namespace LoginServer
 
 		conn.Open();
 
-		da.Fill(ds, "UserInfo");
+		try
+		{
+			da.Fill(ds, "UserInfo");
 
-		if (ds.Tables[0].Rows.Count == 0 || ds.Tables[0].Rows[0][0].ToString() == string.Empty)
-			throw new SoapException("Invalid user, login denied",
-				new XmlQualifiedName("Client.InvalidUser.UserUnknown"));
-		
-		// create a session key and update 'SQLUserInfo'
-		string strGuid = GetNewSessionToken();
+			if (ds.Tables[0].Rows.Count == 0 || ds.Tables[0].Rows[0][0].ToString() == string.Empty)
+				throw new SoapException("Invalid user, login denied",
+					new XmlQualifiedName("Client.InvalidUser.UserUnknown"));
+			
+			// create a session key and update 'SQLUserInfo'
+			string strGuid = GetNewSessionToken();
 
-		// set new token
-		ds.Tables[0].Rows[0][3] = strGuid;
-		string strReturnToken = EncryptToken(strGuid);
+			// set new token
+			ds.Tables[0].Rows[0][3] = strGuid;
+			string strReturnToken = EncryptToken(strGuid);
 
-		// set lease time to 5 min
-		DateTime t = DateTime.Now;
-		t = t.Add(new TimeSpan(0, 0, 5, 0, 0));
-		ds.Tables[0].Rows[0][4] = t.Ticks.ToString();
+			// set lease time to 5 min
+			DateTime t = DateTime.Now;
+			t = t.Add(new TimeSpan(0, 0, 5, 0, 0));
+			ds.Tables[0].Rows[0][4] = t.Ticks.ToString();
 
-		// save it
-		OleDbCommandBuilder builder = new OleDbCommandBuilder(da);
-		da.Update(ds, "UserInfo");
+			// save it
+			OleDbCommandBuilder builder = new OleDbCommandBuilder(da);
+			da.Update(ds, "UserInfo");
 
-		// close database connection
-		conn.Close();
-		
-		// return it
-		return strReturnToken;
+			// return it
+			return strReturnToken;
+		}
+		finally
+		{
+			// close database connection, also when the login is denied
+			conn.Close();
+		}
 	}
 
 }

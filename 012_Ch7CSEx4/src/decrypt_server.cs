@@ -41,19 +41,18 @@ namespace Ch7CSEx4 {
 		private Stream m_stmOld;
 		private Stream m_stmNew;
 		private string m_strLogFile;
+		// Calls of this service log one at a time, so no entry overwrites another.
+		private static readonly object m_logLock = new object();
 		
 		byte[] m_key;
 		byte[] m_iv;
 
 		public SoapDecrypter () {
 
-			// the shared DES key and IV: the ones the client's SoapEncrypter encrypts with
-			m_key = new byte[8];
-			m_key[0] = 1; m_key[1] = 2; m_key[2] = 3; m_key[3] = 4;
-			m_key[4] = 5; m_key[5] = 6; m_key[6] = 7; m_key[7] = 8;
-			m_iv = new byte[8];
-			m_iv[0] = 8; m_iv[1] = 7; m_iv[2] = 6; m_iv[3] = 5; 
-			m_iv[4] = 4; m_iv[5] = 3; m_iv[6] = 2; m_iv[7] = 1; 
+			// the shared DES key and IV, settings in Web.config: the ones the client's SoapEncrypter
+			// encrypts with
+			m_key = Convert.FromBase64String (System.Configuration.ConfigurationSettings.AppSettings["DESKey"]);
+			m_iv = Convert.FromBase64String (System.Configuration.ConfigurationSettings.AppSettings["DESIV"]);
 		}
 		
 
@@ -73,10 +72,10 @@ namespace Ch7CSEx4 {
 		public override void ProcessMessage (SoapMessage message) {
 			switch (message.Stage) {
 				case SoapMessageStage.AfterSerialize:
-					LogOutput (message);
+					lock (m_logLock) LogOutput (message);
 					break;
 				case SoapMessageStage.BeforeDeserialize:
-					DecryptInput (message);
+					lock (m_logLock) DecryptInput (message);
 					break;
 				case SoapMessageStage.BeforeSerialize:
 					break;
@@ -130,11 +129,11 @@ namespace Ch7CSEx4 {
 				string strData = nodeEncryptedData.InnerText;
 
 				// decrypt
-				byte[] bytesIn = new byte[4096];
 				byte[] bEncrypted = Convert.FromBase64String (strData);
+				byte[] bytesIn = new byte[bEncrypted.Length];
 				bEncrypted.CopyTo (bytesIn, 0);
 
-				byte[] bytesOut = new byte[4096];
+				byte[] bytesOut = new byte[bEncrypted.Length];
 				MemoryStream stmOut = new MemoryStream (bytesOut);
 
 				DES des = new DESCryptoServiceProvider ();
@@ -150,7 +149,9 @@ namespace Ch7CSEx4 {
 				doc.WriteContentTo(xtw);
 				xtw.Flush();
 			}
-			catch (Exception) {
+			catch (Exception e) {
+				// the method must not run on a parameter that is still encrypted
+				throw new SoapException ("The request could not be decrypted", SoapException.ClientFaultCode, e);
 			}
 			m_stmNew.Position = 0;
 		}

@@ -105,9 +105,9 @@ namespace SHDocVw {
             try {
                 // The count is taken before any removal. The loop breaks right after RemoveAt, so
                 // this stale count is never used to index the shorter list.
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
-                // With an empty list nothing is scanned and nothing changes.
+                // With no list or an empty one nothing is scanned and nothing changes.
                 if ((0 < n)) {
                     do {
                         DWebBrowserEvents2_SinkHelper helper = ((DWebBrowserEvents2_SinkHelper)(this.m_aDWebBrowserEvents2Helpers[index]));
@@ -175,7 +175,7 @@ namespace SHDocVw {
         public override void remove_UpdatePageStatus(DWebBrowserEvents2_UpdatePageStatusEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -230,7 +230,7 @@ namespace SHDocVw {
         public override void remove_PrintTemplateTeardown(DWebBrowserEvents2_PrintTemplateTeardownEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -285,7 +285,7 @@ namespace SHDocVw {
         public override void remove_PrintTemplateInstantiation(DWebBrowserEvents2_PrintTemplateInstantiationEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -340,7 +340,7 @@ namespace SHDocVw {
         public override void remove_NavigateError(DWebBrowserEvents2_NavigateErrorEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -394,7 +394,7 @@ namespace SHDocVw {
         public override void remove_FileDownload(DWebBrowserEvents2_FileDownloadEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -448,7 +448,7 @@ namespace SHDocVw {
         public override void remove_SetSecureLockIcon(DWebBrowserEvents2_SetSecureLockIconEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -502,7 +502,7 @@ namespace SHDocVw {
         public override void remove_ClientToHostWindow(DWebBrowserEvents2_ClientToHostWindowEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -557,7 +557,7 @@ namespace SHDocVw {
         public override void remove_WindowClosing(DWebBrowserEvents2_WindowClosingEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -612,7 +612,7 @@ namespace SHDocVw {
         public override void remove_WindowSetHeight(DWebBrowserEvents2_WindowSetHeightEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -666,7 +666,7 @@ namespace SHDocVw {
         public override void remove_WindowSetWidth(DWebBrowserEvents2_WindowSetWidthEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -720,7 +720,7 @@ namespace SHDocVw {
         public override void remove_WindowSetTop(DWebBrowserEvents2_WindowSetTopEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -773,7 +773,7 @@ namespace SHDocVw {
         public override void remove_WindowSetLeft(DWebBrowserEvents2_WindowSetLeftEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -827,7 +827,7 @@ namespace SHDocVw {
         public override void remove_WindowSetResizable(DWebBrowserEvents2_WindowSetResizableEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -881,7 +881,7 @@ namespace SHDocVw {
         public override void remove_OnTheaterMode(DWebBrowserEvents2_OnTheaterModeEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -935,7 +935,7 @@ namespace SHDocVw {
         public override void remove_OnFullScreen(DWebBrowserEvents2_OnFullScreenEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -989,7 +989,7 @@ namespace SHDocVw {
         public override void remove_OnStatusBar(DWebBrowserEvents2_OnStatusBarEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -1043,7 +1043,7 @@ namespace SHDocVw {
         public override void remove_OnMenuBar(DWebBrowserEvents2_OnMenuBarEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -1097,7 +1097,7 @@ namespace SHDocVw {
         public override void remove_OnToolBar(DWebBrowserEvents2_OnToolBarEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -1151,7 +1151,7 @@ namespace SHDocVw {
         public override void remove_OnVisible(DWebBrowserEvents2_OnVisibleEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -1205,7 +1205,7 @@ namespace SHDocVw {
         public override void remove_OnQuit(DWebBrowserEvents2_OnQuitEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -1259,7 +1259,7 @@ namespace SHDocVw {
         public override void remove_DocumentComplete(DWebBrowserEvents2_DocumentCompleteEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -1313,7 +1313,7 @@ namespace SHDocVw {
         public override void remove_NavigateComplete2(DWebBrowserEvents2_NavigateComplete2EventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -1367,7 +1367,7 @@ namespace SHDocVw {
         public override void remove_NewWindow2(DWebBrowserEvents2_NewWindow2EventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -1421,7 +1421,7 @@ namespace SHDocVw {
         public override void remove_BeforeNavigate2(DWebBrowserEvents2_BeforeNavigate2EventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -1476,7 +1476,7 @@ namespace SHDocVw {
         public override void remove_PropertyChange(DWebBrowserEvents2_PropertyChangeEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -1530,7 +1530,7 @@ namespace SHDocVw {
         public override void remove_TitleChange(DWebBrowserEvents2_TitleChangeEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -1584,7 +1584,7 @@ namespace SHDocVw {
         public override void remove_DownloadComplete(DWebBrowserEvents2_DownloadCompleteEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -1638,7 +1638,7 @@ namespace SHDocVw {
         public override void remove_DownloadBegin(DWebBrowserEvents2_DownloadBeginEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -1692,7 +1692,7 @@ namespace SHDocVw {
         public override void remove_CommandStateChange(DWebBrowserEvents2_CommandStateChangeEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -1746,7 +1746,7 @@ namespace SHDocVw {
         public override void remove_ProgressChange(DWebBrowserEvents2_ProgressChangeEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -1801,7 +1801,7 @@ namespace SHDocVw {
         public override void remove_StatusTextChange(DWebBrowserEvents2_StatusTextChangeEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEvents2Helpers.Count;
+                int n = ((this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -1876,7 +1876,7 @@ namespace SHDocVw {
         public override void remove_DWebBrowserEvents_PropertyChange(DWebBrowserEvents_PropertyChangeEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEventsHelpers.Count;
+                int n = ((this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -1934,7 +1934,7 @@ namespace SHDocVw {
         public override void remove_WindowActivate(DWebBrowserEvents_WindowActivateEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEventsHelpers.Count;
+                int n = ((this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -1988,7 +1988,7 @@ namespace SHDocVw {
         public override void remove_WindowResize(DWebBrowserEvents_WindowResizeEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEventsHelpers.Count;
+                int n = ((this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -2042,7 +2042,7 @@ namespace SHDocVw {
         public override void remove_WindowMove(DWebBrowserEvents_WindowMoveEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEventsHelpers.Count;
+                int n = ((this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -2097,7 +2097,7 @@ namespace SHDocVw {
         public override void remove_Quit(DWebBrowserEvents_QuitEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEventsHelpers.Count;
+                int n = ((this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -2151,7 +2151,7 @@ namespace SHDocVw {
         public override void remove_FrameNewWindow(DWebBrowserEvents_FrameNewWindowEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEventsHelpers.Count;
+                int n = ((this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -2205,7 +2205,7 @@ namespace SHDocVw {
         public override void remove_FrameNavigateComplete(DWebBrowserEvents_FrameNavigateCompleteEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEventsHelpers.Count;
+                int n = ((this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -2259,7 +2259,7 @@ namespace SHDocVw {
         public override void remove_FrameBeforeNavigate(DWebBrowserEvents_FrameBeforeNavigateEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEventsHelpers.Count;
+                int n = ((this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -2314,7 +2314,7 @@ namespace SHDocVw {
         public override void remove_DWebBrowserEvents_TitleChange(DWebBrowserEvents_TitleChangeEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEventsHelpers.Count;
+                int n = ((this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -2369,7 +2369,7 @@ namespace SHDocVw {
         public override void remove_NewWindow(DWebBrowserEvents_NewWindowEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEventsHelpers.Count;
+                int n = ((this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -2424,7 +2424,7 @@ namespace SHDocVw {
         public override void remove_DWebBrowserEvents_DownloadBegin(DWebBrowserEvents_DownloadBeginEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEventsHelpers.Count;
+                int n = ((this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -2478,7 +2478,7 @@ namespace SHDocVw {
         public override void remove_DWebBrowserEvents_CommandStateChange(DWebBrowserEvents_CommandStateChangeEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEventsHelpers.Count;
+                int n = ((this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -2532,7 +2532,7 @@ namespace SHDocVw {
         public override void remove_DWebBrowserEvents_DownloadComplete(DWebBrowserEvents_DownloadCompleteEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEventsHelpers.Count;
+                int n = ((this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -2586,7 +2586,7 @@ namespace SHDocVw {
         public override void remove_DWebBrowserEvents_ProgressChange(DWebBrowserEvents_ProgressChangeEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEventsHelpers.Count;
+                int n = ((this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -2640,7 +2640,7 @@ namespace SHDocVw {
         public override void remove_DWebBrowserEvents_StatusTextChange(DWebBrowserEvents_StatusTextChangeEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEventsHelpers.Count;
+                int n = ((this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -2695,7 +2695,7 @@ namespace SHDocVw {
         public override void remove_NavigateComplete(DWebBrowserEvents_NavigateCompleteEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEventsHelpers.Count;
+                int n = ((this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {
@@ -2749,7 +2749,7 @@ namespace SHDocVw {
         public override void remove_BeforeNavigate(DWebBrowserEvents_BeforeNavigateEventHandler eventHandler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int n = this.m_aDWebBrowserEventsHelpers.Count;
+                int n = ((this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count);
                 int index = 0;
                 if ((0 < n)) {
                     do {

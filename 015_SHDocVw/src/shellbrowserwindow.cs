@@ -124,7 +124,7 @@ namespace SHDocVw
                 {
                     // Count is read once before the loop. It is also what decides the teardown
                     // below, since it reflects the size before removal.
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -192,7 +192,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -246,7 +246,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -300,7 +300,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -354,7 +354,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -408,7 +408,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -462,7 +462,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -516,7 +516,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -570,7 +570,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -624,7 +624,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -678,7 +678,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -732,7 +732,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -786,7 +786,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -840,7 +840,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -894,7 +894,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -948,7 +948,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -1001,7 +1001,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -1054,7 +1054,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -1107,7 +1107,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -1160,7 +1160,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -1215,7 +1215,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -1269,7 +1269,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -1324,7 +1324,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -1378,7 +1378,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -1432,7 +1432,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -1487,7 +1487,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -1541,7 +1541,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -1595,7 +1595,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -1649,7 +1649,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -1703,7 +1703,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -1757,7 +1757,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -1811,7 +1811,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEvents2Helpers.Count;
+                    int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
@@ -1898,7 +1898,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEventsHelpers.Count;
+                    int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
@@ -1959,7 +1959,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEventsHelpers.Count;
+                    int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
@@ -2013,7 +2013,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEventsHelpers.Count;
+                    int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
@@ -2067,7 +2067,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEventsHelpers.Count;
+                    int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
@@ -2121,7 +2121,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEventsHelpers.Count;
+                    int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
@@ -2175,7 +2175,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEventsHelpers.Count;
+                    int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
@@ -2229,7 +2229,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEventsHelpers.Count;
+                    int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
@@ -2283,7 +2283,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEventsHelpers.Count;
+                    int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
@@ -2338,7 +2338,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEventsHelpers.Count;
+                    int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
@@ -2392,7 +2392,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEventsHelpers.Count;
+                    int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
@@ -2446,7 +2446,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEventsHelpers.Count;
+                    int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
@@ -2501,7 +2501,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEventsHelpers.Count;
+                    int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
@@ -2555,7 +2555,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEventsHelpers.Count;
+                    int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
@@ -2609,7 +2609,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEventsHelpers.Count;
+                    int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
@@ -2663,7 +2663,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEventsHelpers.Count;
+                    int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
@@ -2718,7 +2718,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEventsHelpers.Count;
+                    int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
@@ -2772,7 +2772,7 @@ namespace SHDocVw
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int Count = this.m_aDWebBrowserEventsHelpers.Count;
+                    int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
                         DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];

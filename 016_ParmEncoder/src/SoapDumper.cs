@@ -50,6 +50,8 @@ namespace ParmEncoder
 		private Stream m_stmOld;
 		private Stream m_stmNew;
 		private string m_strLogFile;
+		// Calls of this service log one at a time, so no entry overwrites another.
+		private static readonly object m_logLock = new object();
 
 		public override object GetInitializer ( Type serviceType ) 
 		{
@@ -76,11 +78,11 @@ namespace ParmEncoder
 			switch ( message.Stage )
 			{
 				case SoapMessageStage.AfterSerialize:
-					LogOutput ( message );
+					lock (m_logLock) LogOutput ( message );
 					break;
 
 				case SoapMessageStage.BeforeDeserialize:
-					LogInput ( message );
+					lock (m_logLock) LogInput ( message );
 					break;
 										
 				case SoapMessageStage.BeforeSerialize:
@@ -106,7 +108,7 @@ namespace ParmEncoder
 			// Rewind, since serialization leaves the position at the end of the response.
 			m_stmNew.Position = 0;
 			
-			FileStream fs = new FileStream( m_strLogFile, FileMode.Append, FileAccess.Write );
+			FileStream fs = new FileStream( m_strLogFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite );
 			StreamWriter sr = new StreamWriter ( fs );
 			sr.WriteLine ("---------------------------------- SOAP Response at " + DateTime.Now );			
 			sr.Flush();
@@ -126,7 +128,7 @@ namespace ParmEncoder
 			// and once by deserialization.
 			Copy(m_stmOld, m_stmNew);
 			
-			FileStream fs = new FileStream( m_strLogFile, FileMode.Append, FileAccess.Write );
+			FileStream fs = new FileStream( m_strLogFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite );
 			StreamWriter sr = new StreamWriter ( fs );
 			sr.WriteLine ("================================== SOAP Request at " + DateTime.Now );			
 			sr.Flush();

@@ -29,25 +29,10 @@ namespace SecuredService
 
 			m_strWellKnownGuid = "{33EEA85E-D343-4a6f-A8DC-293A3EBB4C31}";
 
-			m_key = new byte[8];
-			m_key[0] = 0x11;
-			m_key[1] = 0x22;
-			m_key[2] = 0x33;
-			m_key[3] = 0x44;
-			m_key[4] = 0x55;
-			m_key[5] = 0x66;
-			m_key[6] = 0x77;
-			m_key[7] = 0x88;
+			// the token's DES key and IV, shared with LoginServer, are settings in Web.config
+			m_key = Convert.FromBase64String( ConfigurationSettings.AppSettings.Get( "DESKey" ) );
 
-			m_iv = new byte[8];
-			m_iv[0] = 0x67;
-			m_iv[1] = 0xb3;
-			m_iv[2] = 0xd8;
-			m_iv[3] = 0xc7;
-			m_iv[4] = 0x25;
-			m_iv[5] = 0x35;
-			m_iv[6] = 0x7a;
-			m_iv[7] = 0x91;
+			m_iv = Convert.FromBase64String( ConfigurationSettings.AppSettings.Get( "DESIV" ) );
 		}
 		
 		private void InitializeComponent()
@@ -104,38 +89,44 @@ namespace SecuredService
 
 				myConnection.Open();
 
-				myAdapter.Fill( ds, "UserInfo" );
-
-				if(ds.Tables[0].Rows[0][0].ToString() == String.Empty)
+				try
 				{
-					throw new SoapException( "Invalid user, login denied", new XmlQualifiedName( "Client.AuthenticationError.UserUnknown" ) );
+					myAdapter.Fill( ds, "UserInfo" );
+
+					if(ds.Tables[0].Rows.Count == 0 || ds.Tables[0].Rows[0][0].ToString() == String.Empty)
+					{
+						throw new SoapException( "Invalid user, login denied", new XmlQualifiedName( "Client.AuthenticationError.UserUnknown" ) );
+					}
+
+					DateTime	TimeTicket = new DateTime( Convert.ToInt64( ds.Tables[0].Rows[0][4].ToString() ) );
+					DateTime	TimeNow = DateTime.Now;
+
+					//we need to check that each token is valid and not timed out, otherwise anyone can replicate
+					//and use someone else's token
+					//get timeout from the database only
+					if(TimeTicket.CompareTo( TimeNow ) > 0)
+					{
+						bValid = true;
+
+						//reset timeout parameter
+						TimeNow = TimeNow.Add( new TimeSpan( 0, 0, 5, 0 ) );
+
+						//token is valid, timeout the DB entry and update the DB
+						ds.Tables[0].Rows[0][4] = TimeNow.Ticks.ToString();
+
+						//update the Login table with the new timeout
+						OleDbCommandBuilder myCommandBuilder = new OleDbCommandBuilder(myAdapter);
+						myAdapter.Update( ds, "UserInfo" );
+					}
+					else
+					{
+						throw new SoapException( "Login timed out, please log in again", new XmlQualifiedName( "Client.AuthenticationError.LoginTimeout" ) );
+					}
 				}
-
-				DateTime	TimeTicket = new DateTime( Convert.ToInt64( ds.Tables[0].Rows[0][4].ToString() ) );
-				DateTime	TimeNow = DateTime.Now;
-
-				//we need to check that each token is valid and not timed out, otherwise anyone can replicate
-				//and use someone else's token
-				//get timeout from the database only
-				if(TimeTicket.CompareTo( TimeNow ) > 0)
+				finally
 				{
-					bValid = true;
-
-					//reset timeout parameter
-					TimeNow = TimeNow.Add( new TimeSpan( 0, 0, 5, 0 ) );
-
-					//token is valid, timeout the DB entry and update the DB
-					ds.Tables[0].Rows[0][4] = TimeNow.Ticks.ToString();
-
-					//update the Login table with the new timeout
-					OleDbCommandBuilder myCommandBuilder = new OleDbCommandBuilder(myAdapter);
-					myAdapter.Update( ds, "UserInfo" );
-
+					//closed on every path, the refused ones too
 					myConnection.Close();
-				}
-				else
-				{
-					throw new SoapException( "Login timed out, please log in again", new XmlQualifiedName( "Client.AuthenticationError.LoginTimeout" ) );
 				}
 			}
 			else

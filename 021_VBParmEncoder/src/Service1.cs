@@ -77,6 +77,8 @@ namespace VBParmEncoder
 		{   
 			Stream m_stmOld, m_stmNew; 
 			string m_strFilename;
+			// Calls of this service log one at a time, so no entry overwrites another.
+			static readonly object m_logLock = new object();
 		    
 			public override object GetInitializer( Type serviceType ) 
 			{
@@ -103,13 +105,13 @@ namespace VBParmEncoder
 					case SoapMessageStage.BeforeSerialize:       
 						break; 
 					case SoapMessageStage.AfterSerialize:       
-						LogOutput(message);       
+						lock (m_logLock) LogOutput(message);       
 						break; 
 					// The incoming request is read off the wire before deserializing, and the
 					// outgoing response is written to the wire only after it has been serialized
 					// into the buffer.
 					case SoapMessageStage.BeforeDeserialize:       
-						LogInput(message);       
+						lock (m_logLock) LogInput(message);       
 						break; 
 					case SoapMessageStage.AfterDeserialize:       
 						break; 
@@ -136,7 +138,7 @@ namespace VBParmEncoder
 			/// </summary>
 			public void LogOutput(SoapMessage message) 
 			{   
-				FileStream fs = new FileStream(m_strFilename, FileMode.Append, FileAccess.Write);   
+				FileStream fs = new FileStream(m_strFilename, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);   
 				StreamWriter w = new StreamWriter(fs);   
 				// The serializer leaves the buffer positioned at its end, so it is rewound before
 				// being read.
@@ -158,15 +160,21 @@ namespace VBParmEncoder
 			/// </summary>
 			public void LogInput(SoapMessage message) 
 			{   
-				FileStream fs = new FileStream(m_strFilename, FileMode.Append, FileAccess.Write);   
-				StreamWriter w = new StreamWriter(fs);   
-				Copy(m_stmOld, m_stmNew);   
-				w.WriteLine("================================== SOAP Request at " 
-					+ DateTime.Now);   
-				w.Flush();   
-				m_stmNew.Position = 0;   
-				Copy(m_stmNew, fs);   
-				fs.Close();   
+				FileStream fs = new FileStream(m_strFilename, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);   
+				try
+				{
+					StreamWriter w = new StreamWriter(fs);   
+					Copy(m_stmOld, m_stmNew);   
+					w.WriteLine("================================== SOAP Request at " 
+						+ DateTime.Now);   
+					w.Flush();   
+					m_stmNew.Position = 0;   
+					Copy(m_stmNew, fs);   
+				}
+				finally
+				{
+					fs.Close();   
+				}
 				// The buffer is rewound so the deserializer reads the request from its start.
 				m_stmNew.Position = 0; 
 			} 

@@ -53,26 +53,36 @@ namespace TipOfTheDay {
            return ostrRetVal;
         }
 
+        // AddTip reads, extends and rewrites the file under this lock, so no tip is lost to
+        // another AddTip.
+        private static readonly object oTipFileLock = new object();
+
         [WebMethod]
         public bool AddTip(string strTip ) {
            bool blnRetVal;
            
            try {
-              string                strFilePath = System.Configuration.ConfigurationSettings.AppSettings["TipFilePath"];
-              XmlDocument           otd = new XmlDocument();
-              otd.XmlResolver = null;
-              
-              otd.Load(strFilePath);
-              XmlNode ot;
-              ot = otd.DocumentElement;
-              XmlNode oNewTip;
-              oNewTip = otd.CreateNode(XmlNodeType.Element,"Tip","");
-              oNewTip.InnerText=strTip;
-              ot.AppendChild(oNewTip);
-              XmlTextWriter    oxtw = new XmlTextWriter(strFilePath,null);
-              otd.WriteContentTo(oxtw);
-              oxtw.Close();
-              blnRetVal = true;
+              lock (oTipFileLock) {
+                 string                strFilePath = System.Configuration.ConfigurationSettings.AppSettings["TipFilePath"];
+                 XmlDocument           otd = new XmlDocument();
+                 otd.XmlResolver = null;
+                 
+                 otd.Load(strFilePath);
+                 XmlNode ot;
+                 ot = otd.DocumentElement;
+                 XmlNode oNewTip;
+                 oNewTip = otd.CreateNode(XmlNodeType.Element,"Tip","");
+                 oNewTip.InnerText=strTip;
+                 ot.AppendChild(oNewTip);
+                 XmlTextWriter    oxtw = new XmlTextWriter(strFilePath,null);
+                 try {
+                    otd.WriteContentTo(oxtw);
+                 }
+                 finally {
+                    oxtw.Close();
+                 }
+                 blnRetVal = true;
+              }
 
            }
            catch (Exception) {

@@ -57,7 +57,8 @@ namespace System.Data.OleDb
 
         public override int ExecuteNonQuery() { using (var command = ToSqlite()) return command.ExecuteNonQuery(); }
         public override object ExecuteScalar() { using (var command = ToSqlite()) return command.ExecuteScalar(); }
-        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => ToSqlite().ExecuteReader(behavior);
+        // The command is disposed when its reader closes, so Close on the connection releases the file.
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { using (var command = ToSqlite()) return command.ExecuteReader(behavior); }
     }
 
     public class OleDbParameter : DbParameter

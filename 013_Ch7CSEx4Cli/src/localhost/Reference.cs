@@ -93,9 +93,9 @@ namespace Ch7CSEx4Cli.localhost {
 
         public SoapEncrypter()
         {
-
-            m_key = new byte[]{ 1, 2, 3, 4, 5, 6, 7, 8 };
-            m_iv  = new byte[]{ 8, 7, 6, 5, 4, 3, 2, 1 };
+            // the DES key and IV shared with the service are settings in EchoClient.exe.config
+            m_key = Convert.FromBase64String( System.Configuration.ConfigurationSettings.AppSettings["DESKey"] );
+            m_iv  = Convert.FromBase64String( System.Configuration.ConfigurationSettings.AppSettings["DESIV"] );
         }
 
         public override object GetInitializer( System.Type serviceType )
@@ -169,7 +169,7 @@ namespace Ch7CSEx4Cli.localhost {
                 UTF8Encoding utf = new UTF8Encoding();
                 byte[] bin = utf.GetBytes( soapData );
 
-                byte[] byResult = new byte[4096]; 
+                byte[] byResult = new byte[bin.Length + 8]; 
                 MemoryStream mem = new MemoryStream( byResult );
                 DES des = new DESCryptoServiceProvider();
                 CryptoStream crypt = new CryptoStream( 
@@ -192,8 +192,10 @@ namespace Ch7CSEx4Cli.localhost {
                 xDoc.WriteContentTo( xtr );
                 xtr.Flush();
             }
-            catch( System.Exception )
+            catch( System.Exception e )
             {
+                // the call fails rather than send the text unencrypted
+                throw new SoapException( "The request could not be encrypted", SoapException.ClientFaultCode, e );
             }
 
             FileStream fs = new FileStream(m_strLogFile, FileMode.Append, FileAccess.Write);
