@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
-using System.Threading.Tasks;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using Xunit;
@@ -69,11 +67,8 @@ namespace Tests
         public void ConcurrentCallsAreAllAnswered()
         {
             var pt = new VBParmEncoderClient.localhost.Point { x = 5, y = 10 };
-            System.Net.ServicePointManager.FindServicePoint(new Uri(new VBParmEncoderClient.localhost.Service1().Url)).ConnectionLimit = 20;
-            var calls = Enumerable.Range(0, 20).Select(i => Task.Factory.StartNew(() => new VBParmEncoderClient.localhost.Service1().WrapParms("Testing...", pt), TaskCreationOptions.LongRunning)).ToArray();
-
-            foreach (var call in calls)
-                Assert.Equal("The input string was 'Testing...', and the point values were 5 and 10", call.Result);
+            foreach (string ret in Programs.AtOnce(new VBParmEncoderClient.localhost.Service1().Url, 20, () => new VBParmEncoderClient.localhost.Service1().WrapParms("Testing...", pt)))
+                Assert.Equal("The input string was 'Testing...', and the point values were 5 and 10", ret);
         }
 
         [Fact]

@@ -1,9 +1,7 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
-using System.Threading.Tasks;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using Xunit;
@@ -43,11 +41,8 @@ namespace Tests
         [Fact]
         public void ConcurrentCallsAreAllDecryptedAndEchoed()
         {
-            System.Net.ServicePointManager.FindServicePoint(new Uri(new PlainEcho().Url)).ConnectionLimit = 20;
-            var calls = Enumerable.Range(0, 20).Select(i => Task.Factory.StartNew(() => new PlainEcho().EchoTest("Xid+pqQ89cEYSzE/zcKTHg=="), TaskCreationOptions.LongRunning)).ToArray();
-
-            foreach (var call in calls)
-                Assert.Equal("This is a test!", call.Result);
+            foreach (string ret in Programs.AtOnce(new PlainEcho().Url, 20, () => new PlainEcho().EchoTest("Xid+pqQ89cEYSzE/zcKTHg==")))
+                Assert.Equal("This is a test!", ret);
         }
 
         [Fact]

@@ -282,14 +282,17 @@ namespace Calculator
 			{
 				// With an operator pending, a typed Y runs it first, as equals would: 7 + 5 ×
 				// makes X "12". Without a Y the new operator only takes the pending one's place.
-				if (eAction.None != m_eAction && false == m_bRegValid)
+				if (eAction.None != m_eAction)
 				{
-					m_eAction = action;
-					return;
+					if (false == m_bRegValid)
+					{
+						m_eAction = action;
+						return;
+					}
+					// A failed run keeps the operation pending; a divide by zero has started over.
+					if (false == Invoke() || eState.ArgX == m_eState)
+						return;
 				}
-				// A failed run keeps the operation pending; a divide by zero has started over.
-				if (eAction.None != m_eAction && (false == Invoke() || eState.ArgX == m_eState))
-					return;
 				// Chaining uses the accumulator as the new X. After 7 + 5 = 12, pressing × makes X
 				// "12" and waits for Y.
 				m_strX = Convert.ToString(m_lAccumulator, 10);

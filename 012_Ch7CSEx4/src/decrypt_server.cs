@@ -130,15 +130,13 @@ namespace Ch7CSEx4 {
 
 				// decrypt
 				byte[] bEncrypted = Convert.FromBase64String (strData);
-				byte[] bytesIn = new byte[bEncrypted.Length];
-				bEncrypted.CopyTo (bytesIn, 0);
 
 				byte[] bytesOut = new byte[bEncrypted.Length];
 				MemoryStream stmOut = new MemoryStream (bytesOut);
 
 				DES des = new DESCryptoServiceProvider ();
 				CryptoStream decStream = new CryptoStream (stmOut, des.CreateDecryptor (m_key, m_iv), CryptoStreamMode.Write);
-				decStream.Write (bytesIn, 0, bEncrypted.Length);
+				decStream.Write (bEncrypted, 0, bEncrypted.Length);
 				decStream.FlushFinalBlock();
 
 				UTF8Encoding encoding = new System.Text.UTF8Encoding();
