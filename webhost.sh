@@ -11,16 +11,16 @@ run=$top/.webhost
 
 # virtual path : folder, one web application each
 apps=(
-  /AppState:001_AppState
-  /Ch6VBEx3:008_Ch6VBEx3
-  /FingerService:009_FingerService
-  /LoginServer:010_LoginServer
-  /Ch7CSEx4:012_Ch7CSEx4
-  /ParmEncoder:016_ParmEncoder
-  /RemoteTimeServer:007_RemoteTimeServer
-  /SecuredService:019_SecuredService
-  /VBParmEncoder:021_VBParmEncoder
-  /TipOfTheDay:023_TipOfTheDay
+  /AppState:AppState
+  /Ch6VBEx3:Ch6VBEx3
+  /FingerService:FingerService
+  /LoginServer:LoginServer
+  /Ch7CSEx4:Ch7CSEx4
+  /ParmEncoder:ParmEncoder
+  /RemoteTimeServer:RemoteTimeServer
+  /SecuredService:SecuredService
+  /VBParmEncoder:VBParmEncoder
+  /TipOfTheDay:TipOfTheDay
   /SimpleCalc:stubs/SimpleCalc
   /Ch1WebService:stubs/Ch1WebService
 )
@@ -45,9 +45,9 @@ stop
 mkdir -p "$run/tmp"
 
 # data the parts change at run time is copied once, so the tracked files stay as they are
-[[ -f $run/tips.xml ]] || cp "$top/023_TipOfTheDay/tips.xml" "$run/tips.xml"
+[[ -f $run/tips.xml ]] || cp "$top/TipOfTheDay/tips.xml" "$run/tips.xml"
 # the database of AppState, FingerService, LoginServer and SecuredService, made from their schemas
-[[ -f $run/parts.db ]] || cat "$top"/{001_AppState/AppState,009_FingerService/Residents,010_LoginServer/UserInfo}.sql | sqlite3 "$run/parts.db"
+[[ -f $run/parts.db ]] || cat "$top"/{AppState/AppState,FingerService/Residents,LoginServer/UserInfo}.sql | sqlite3 "$run/parts.db"
 
 list=""
 for a in "${apps[@]}"; do list+="${list:+,}${a%%:*}:$top/${a#*:}"; done

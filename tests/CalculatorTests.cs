@@ -7,7 +7,7 @@ using static Tests.ExerciserDriver;
 
 namespace Tests
 {
-    // 003_Calculator's Form1, driven through its buttons and menu; keys are the buttons' texts.
+    // Calculator's Form1, driven through its buttons and menu; keys are the buttons' texts.
     // Remote mode calls the SimpleCalc stand-in on the web host; the test host has no Calculator
     // config, so the test gives the form its proxy, with the stand-in's URL, before the first sum.
     [Collection("Exercisers")]

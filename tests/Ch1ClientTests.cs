@@ -5,7 +5,7 @@ using static Tests.ExerciserDriver;
 
 namespace Tests
 {
-    // 011_Ch1Client's Form1 against the Persistence stand-in on the web host. Get's message box is
+    // Ch1Client's Form1 against the Persistence stand-in on the web host. Get's message box is
     // read (Mono's message box keeps its text in msgbox_text) and closed by the driver.
     [Collection("Exercisers")]
     public class Ch1ClientTests

@@ -11,9 +11,9 @@ namespace Tests
         [Fact]
         public void EmployeeXmlWritesTheTwoEmployeesAndPrintsThemIndentedByDepth()
         {
-            string output = Programs.Run("018_EmployeeXml", "EmployeeXml.exe");
+            string output = Programs.Run("EmployeeXml", "EmployeeXml.exe");
 
-            string written = File.ReadAllText(Path.Combine(Programs.Root, "018_EmployeeXml", "bin", "MyXML.xml"));
+            string written = File.ReadAllText(Path.Combine(Programs.Root, "EmployeeXml", "bin", "MyXML.xml"));
             Assert.Contains("m:id=\"175-A15\"", written);
             Assert.Contains("Jordan Blake", written);
             Assert.Contains("<m:Employees xmlns:m=\"http://www.myurl.com\">", output);
@@ -26,7 +26,7 @@ namespace Tests
         {
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
 
-            string output = Programs.Run("020_SoapSerializer", "SoapSerializer.exe", dir);
+            string output = Programs.Run("SoapSerializer", "SoapSerializer.exe", dir);
 
             Assert.Contains("SOAP-ENC:arrayType=\"xsd:int[4]\"", File.ReadAllText(Path.Combine(dir, @"c:\out.txt")));
             int at = 0;
@@ -49,8 +49,8 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData("017_ParmEncoderClient", "ParmEncoderClient.exe")]
-        [InlineData("022_VBParmEncoderClient", "VBParmEncoderClient.exe")]
+        [InlineData("ParmEncoderClient", "ParmEncoderClient.exe")]
+        [InlineData("VBParmEncoderClient", "VBParmEncoderClient.exe")]
         public void ParmEncoderClientsGetTheFiveAnswersAndTheExchangeIsLogged(string part, string exe)
         {
             long before = LogLength();
@@ -76,7 +76,7 @@ namespace Tests
         {
             long before = LogLength();
 
-            Assert.Contains("The Web Service returned 'This is a test!'", Programs.Run("014_Ch7VBEx3", "Ch7VBEx3.exe"));
+            Assert.Contains("The Web Service returned 'This is a test!'", Programs.Run("Ch7VBEx3", "Ch7VBEx3.exe"));
             Assert.True(LogLength() > before);
         }
 
@@ -89,7 +89,7 @@ namespace Tests
         [Fact]
         public void RemoteTimeClientGetsTheServersTime()
         {
-            string output = Programs.Run("004_RemoteTimeClient", "RemoteTimeClient.exe");
+            string output = Programs.Run("RemoteTimeClient", "RemoteTimeClient.exe");
 
             Assert.StartsWith("Server's time was ", output);
             DateTime.Parse(output.Substring("Server's time was ".Length).Trim());

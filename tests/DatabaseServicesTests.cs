@@ -72,7 +72,7 @@ namespace Tests
             int count = new AppStateProxy().Hits();
 
             // a touched Web.config restarts the application: Application_End saves the count
-            File.SetLastWriteTime(Path.Combine(Programs.Root, "001_AppState", "Web.config"), DateTime.Now);
+            File.SetLastWriteTime(Path.Combine(Programs.Root, "AppState", "Web.config"), DateTime.Now);
             int saved = 0;
             for (int i = 0; i < 100 && (saved = Convert.ToInt32(Sql("SELECT hits FROM AppState"))) != count; i++) Thread.Sleep(200);
 
@@ -162,7 +162,7 @@ namespace Tests
         [Fact]
         public void AuthClientPrintsTheTokenAndTheServerTime()
         {
-            string output = Programs.Run("002_AuthClient", "AuthClient.exe");
+            string output = Programs.Run("AuthClient", "AuthClient.exe");
 
             Assert.Matches("The authtoken was [A-Za-z0-9+/]+=*\r?\n", output);
             Assert.Contains("The server time was ", output);

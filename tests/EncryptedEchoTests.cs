@@ -15,11 +15,11 @@ namespace Tests
         [Fact]
         public void EncryptedRequestIsDecryptedAndEchoed()
         {
-            string clientLog = Path.Combine(Programs.Root, "013_Ch7CSEx4Cli", "bin", @"C:\EncryptLog.txt");
+            string clientLog = Path.Combine(Programs.Root, "Ch7CSEx4Cli", "bin", @"C:\EncryptLog.txt");
             string serviceLog = Path.Combine(Programs.HostFolder, @"C:\DecryptLog.txt");
             int clientBefore = Read(clientLog).Length, serviceBefore = Read(serviceLog).Length;
 
-            string output = Programs.Run("013_Ch7CSEx4Cli", "EchoClient.exe");
+            string output = Programs.Run("Ch7CSEx4Cli", "EchoClient.exe");
 
             Assert.StartsWith("Returned string was 'This is a test!'", output);
             string sent = Read(clientLog).Substring(clientBefore);

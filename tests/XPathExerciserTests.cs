@@ -7,7 +7,7 @@ using static Tests.ExerciserDriver;
 
 namespace Tests
 {
-    // 005_XPathExerciser's frmMain, driven through its buttons: Browse answers the file dialog
+    // XPathExerciser's frmMain, driven through its buttons: Browse answers the file dialog
     // with tests/exercisers/books.xml, Query runs the query box's text.
     [Collection("Exercisers")]
     public class XPathExerciserTests

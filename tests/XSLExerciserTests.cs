@@ -8,7 +8,7 @@ using static Tests.ExerciserDriver;
 
 namespace Tests
 {
-    // 006_XSLExerciser's MainForm, driven through its buttons; the file dialogs are answered with
+    // XSLExerciser's MainForm, driven through its buttons; the file dialogs are answered with
     // tests/exercisers/books.xml and its stylesheets.
     [Collection("Exercisers")]
     public class XSLExerciserTests
