@@ -18,8 +18,7 @@ namespace Ch6VBEx3
 		{
 			get
 			{
-				string tmp = strHeader;
-				return tmp;
+				return strHeader;
 			}
 			set
 			{

@@ -50,11 +50,9 @@ namespace LoginServer
 
 	protected string GetNewSessionToken()
 	{
-		Guid guid = new Guid();
-		guid = Guid.NewGuid();
-		string strGuid = "{" + guid.ToString() + "}";
+		Guid guid = Guid.NewGuid();
 
-		return strGuid;
+		return "{" + guid.ToString() + "}";
 	}
 
 	protected string EncryptToken( string strGuid)

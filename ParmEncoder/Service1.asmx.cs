@@ -32,11 +32,8 @@ namespace ParmEncoder
 			 ParameterStyle = SoapParameterStyle.Wrapped)]
 		public string WrapParms ( string strInput, Point pt )
 		{
-			string strResult;
-			strResult = String.Format("The input string was '{0}', and the point values were {1} and {2}", 
+			return String.Format("The input string was '{0}', and the point values were {1} and {2}", 
 				strInput, pt.x, pt.y);
-			
-			return strResult;
 		}
 
 		[WebMethod]
@@ -49,12 +46,9 @@ namespace ParmEncoder
 			ResponseNamespace = "http://www.myurl.com/wrapparms2")]
 		public string WrapParms2 ([XmlElementAttribute (Namespace="http://www.myurl.com/wrapparms2", IsNullable=false)] string strInput, [XmlElementAttribute (Namespace="http://www.myurl.com/wrapparms2", IsNullable=false)] Point pt)
 		{
-			string strResult;
 			// Point is a struct, so a missing pt element arrives as 0 and 0 rather than null.
-			strResult = String.Format("The input string was '{0}', and the point values were {1} and {2}", 
+			return String.Format("The input string was '{0}', and the point values were {1} and {2}", 
 				strInput, pt.x, pt.y);
-			
-			return strResult;
 		}
 		
 		/// <summary>
@@ -69,11 +63,8 @@ namespace ParmEncoder
 			ParameterStyle = SoapParameterStyle.Bare)]
 		public string BareParms ( string strInput, Point pt )
 		{
-			string strResult;
-			strResult = String.Format("The input string was '{0}', and the point values were {1} and {2}", 
+			return String.Format("The input string was '{0}', and the point values were {1} and {2}", 
 				strInput, pt.x, pt.y);
-
-			return strResult;
 		}
 		
 		[WebMethod]
@@ -86,11 +77,8 @@ namespace ParmEncoder
 			 ResponseNamespace = "http://www.myurl.com/bareparms2")]
 		public string BareParms2 ([XmlElementAttribute (Namespace="http://www.myurl.com/bareparms2", IsNullable=false)] string strInput, [XmlElementAttribute (Namespace="http://www.myurl.com/bareparms2", IsNullable=false)] Point pt)
 		{
-			string strResult;
-			strResult = String.Format("The input string was '{0}', and the point values were {1} and {2}", 
+			return String.Format("The input string was '{0}', and the point values were {1} and {2}", 
 				strInput, pt.x, pt.y);
-
-			return strResult;
 		}
 
 		
@@ -104,11 +92,8 @@ namespace ParmEncoder
 		public string RenameParms ( [XmlElement ("InputString")] string strInput, 
 									[XmlElement ("InputPoint")] Point pt)
 		{
-			string strResult;
-			strResult = String.Format("The input string was '{0}', and the point values were {1} and {2}", 
+			return String.Format("The input string was '{0}', and the point values were {1} and {2}", 
 				strInput, pt.x, pt.y);
-
-			return strResult;			
 		}
 		
 		#region Component Designer generated code

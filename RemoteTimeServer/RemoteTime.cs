@@ -16,8 +16,7 @@ namespace RemoteTimeServer
         {
             // Uses server local time and current culture format, so clients may get differently
             // formatted text.
-            String result = DateTime.Now.ToString();
-            return result;
+            return DateTime.Now.ToString();
         }
 
     }

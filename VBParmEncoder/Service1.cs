@@ -210,8 +210,7 @@ namespace VBParmEncoder
 		[SoapDumper]
 		public string WrapParms(string strInput, Point pt) 
 		{
-				string str = string.Format("The input string was '{0}', " + "and the point values were {1} and {2}", strInput, pt.x, pt.y);
-				return str;
+				return string.Format("The input string was '{0}', " + "and the point values were {1} and {2}", strInput, pt.x, pt.y);
 		}
 	 
 		[WebMethod]
@@ -225,8 +224,7 @@ namespace VBParmEncoder
 				[System.Xml.Serialization.XmlElementAttribute( Namespace="http://www.myurl.com/wrapparms2", IsNullable=false)]  string strInput,
 				[System.Xml.Serialization.XmlElementAttribute( Namespace="http://www.myurl.com/wrapparms2", IsNullable=false)] Point pt) 
 		{
-				string str = string.Format("The input string was '{0}', " + "and the point values were {1} and {2}", strInput, pt.x, pt.y);
-				return str;
+				return string.Format("The input string was '{0}', " + "and the point values were {1} and {2}", strInput, pt.x, pt.y);
 		}
 		
 		/// <summary>
@@ -240,8 +238,7 @@ namespace VBParmEncoder
 		[SoapDumper]
 		public string BareParms(string strInput, Point pt) 
 		{
-				string str = string.Format("The input string was '{0}', " + "and the point values were {1} and {2}", strInput, pt.x, pt.y);
-				return str;
+				return string.Format("The input string was '{0}', " + "and the point values were {1} and {2}", strInput, pt.x, pt.y);
 		}
 		
 		[WebMethod]
@@ -255,8 +252,7 @@ namespace VBParmEncoder
 				[System.Xml.Serialization.XmlElementAttribute( Namespace="http://www.myurl.com/bareparms2", IsNullable=false)]  string strInput,
 				[System.Xml.Serialization.XmlElementAttribute( Namespace="http://www.myurl.com/bareparms2", IsNullable=false)] Point pt) 
 		{
-				string str = string.Format("The input string was '{0}', " + "and the point values were {1} and {2}", strInput, pt.x, pt.y);
-				return str;
+				return string.Format("The input string was '{0}', " + "and the point values were {1} and {2}", strInput, pt.x, pt.y);
 		}
 		
 		[WebMethod]
@@ -269,8 +265,7 @@ namespace VBParmEncoder
 				[XmlElement("InputString")]  string strInput, 
 				[XmlElement("InputPoint")] Point pt) 
 		{
-				string str = string.Format("The input string was '{0}', " + "and the point values were {1} and {2}", strInput, pt.x, pt.y);
-				return str;
+				return string.Format("The input string was '{0}', " + "and the point values were {1} and {2}", strInput, pt.x, pt.y);
 				
 		}
 

@@ -188,8 +188,7 @@ namespace XSLExerciser
 				myXslTrans.Transform(m_objXMLDoc, null, myWriter);
 				// ToArray copies the whole buffer whatever the current position is, so no rewind
 				// is needed before building the string.
-				byte[] arrOutput = (m_stmOutput).ToArray();
-				m_strXMLOutput = utf8.GetString(arrOutput);
+				m_strXMLOutput = utf8.GetString(m_stmOutput.ToArray());
 				
 				//If user requested save of output, use StreamReader and StreamWriter to
 				//write the xml to file
