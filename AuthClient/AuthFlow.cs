@@ -8,10 +8,10 @@ namespace AuthClient
         {
             try
             {
-                localhost.Service1 InvokerObj = new localhost.Service1(); 
+                localhost.Service1 objLoginService = new localhost.Service1(); 
 
                 // This sample assumes the demo user exists with the given password
-                string strAuthToken = InvokerObj.Login("sampleuser", "YOUR_PASSWORD");
+                string strAuthToken = objLoginService.Login("sampleuser", "YOUR_PASSWORD");
                 Console.WriteLine("The authtoken was {0}", strAuthToken);
 
                 localhost1.Service1 objSecureService = new localhost1.Service1();

@@ -109,9 +109,9 @@ namespace ParmEncoder
 			m_stmNew.Position = 0;
 			
 			FileStream fs = new FileStream( m_strLogFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite );
-			StreamWriter sr = new StreamWriter ( fs );
-			sr.WriteLine ("---------------------------------- SOAP Response at " + DateTime.Now );			
-			sr.Flush();
+			StreamWriter sw = new StreamWriter ( fs );
+			sw.WriteLine ("---------------------------------- SOAP Response at " + DateTime.Now );			
+			sw.Flush();
 
 			Copy(m_stmNew, fs);
 			
@@ -129,9 +129,9 @@ namespace ParmEncoder
 			Copy(m_stmOld, m_stmNew);
 			
 			FileStream fs = new FileStream( m_strLogFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite );
-			StreamWriter sr = new StreamWriter ( fs );
-			sr.WriteLine ("================================== SOAP Request at " + DateTime.Now );			
-			sr.Flush();
+			StreamWriter sw = new StreamWriter ( fs );
+			sw.WriteLine ("================================== SOAP Request at " + DateTime.Now );			
+			sw.Flush();
 
 			m_stmNew.Position = 0;
 			Copy(m_stmNew, fs);

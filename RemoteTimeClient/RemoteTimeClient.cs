@@ -10,7 +10,7 @@ internal static class RemoteTimeClient
         // Relative path resolves against the current directory.
         System.Runtime.Remoting.RemotingConfiguration.Configure("RemoteTimeClient.exe.config");
         // Configure must run first so this new becomes a remote proxy instead of a local object.
-        RemoteTimeServer.RemoteTime RemoteTime = new RemoteTimeServer.RemoteTime();
-        Console.WriteLine("Server's time was {0}", RemoteTime.GetServerTime());
+        RemoteTimeServer.RemoteTime remoteTime = new RemoteTimeServer.RemoteTime();
+        Console.WriteLine("Server's time was {0}", remoteTime.GetServerTime());
     }
 }

@@ -17,13 +17,13 @@ namespace SoapSerializer
 		{
 			// FileMode.Create overwrites an existing file, so each run replaces the previous
 			// output.
-			FileStream m_fStream = new FileStream(strPath, System.IO.FileMode.Create);
+			FileStream fStream = new FileStream(strPath, System.IO.FileMode.Create);
 
 			SoapFormatter fSoapFormatter = new SoapFormatter();
 
-			fSoapFormatter.Serialize(m_fStream, objStuff);
+			fSoapFormatter.Serialize(fStream, objStuff);
 
-			m_fStream.Close();
+			fStream.Close();
 
 		}
 		catch(Exception e)
@@ -46,12 +46,12 @@ namespace SoapSerializer
 			try
 			{
 				// open a file and construct a soap formatter
-				FileStream m_fStream = new FileStream(strPath, System.IO.FileMode.Open);
+				FileStream fStream = new FileStream(strPath, System.IO.FileMode.Open);
 				SoapFormatter soapFormatter = new SoapFormatter();
 
-				deserializedObject = soapFormatter.Deserialize(m_fStream);
+				deserializedObject = soapFormatter.Deserialize(fStream);
 
-				m_fStream.Close();
+				fStream.Close();
 			}
 
 			catch(Exception e)

@@ -169,7 +169,7 @@ namespace XSLExerciser
 		/// </summary>
 		private void cmdXForm_Click(object sender, System.EventArgs e)
 		{
-			//Perform transformation with XP.Net
+			//Perform transformation with XslTransform
 			try
 			{
 				//Create and load required objects

@@ -63,8 +63,8 @@ namespace XSLExerciser
 				fOut.Close();
 
 				//Set up parameters for Webbrowser navigate call and launch page.
-				object objURL = new object();
-				axWebBrowser1.Navigate(strPath, ref objURL, ref objURL, ref objURL, ref objURL);
+				object objOptional = new object();
+				axWebBrowser1.Navigate(strPath, ref objOptional, ref objOptional, ref objOptional, ref objOptional);
 			}
 			finally
 			{

@@ -162,9 +162,9 @@ namespace Ch7CSEx4Cli.localhost {
                 XmlNode node = xDoc.SelectSingleNode(
                     @"/soap:Envelope/soap:Body", ns );
 
-                XmlNode soapAdd = node.FirstChild.FirstChild;
+                XmlNode soapParam = node.FirstChild.FirstChild;
 
-                string soapData = soapAdd.InnerText;
+                string soapData = soapParam.InnerText;
 
                 UTF8Encoding utf = new UTF8Encoding();
                 byte[] bin = utf.GetBytes( soapData );
@@ -180,7 +180,7 @@ namespace Ch7CSEx4Cli.localhost {
                 crypt.Write( bin, 0, bin.Length );
                 crypt.FlushFinalBlock();
                 
-                soapAdd.InnerText = 
+                soapParam.InnerText = 
                     Convert.ToBase64String( byResult, 
                     0, 
                     (int)mem.Position );
