@@ -62,14 +62,14 @@ namespace SHDocVw
             // These 16 bytes are the interface ID of the event interface whose connection point is
             // requested. Guid(byte[]) accepts exactly 16 bytes and reads the first three fields
             // little-endian, so the bytes must stay in that layout.
-            System.Guid bid = new System.Guid(new byte[] {
+            System.Guid iid = new System.Guid(new byte[] {
                 0xa0,0x15,0xa7,0x34,0x87,0x65,0xd0,0x11,0x92,0x4a,0x0,0x20,
                 0xaf,0xc7,0xac,0x4d} 
                 );
             // A failing lookup surfaces as an exception before the fields below are set. Both
             // fields then stay null, and the next subscription retries the lookup.
-            cpc.FindConnectionPoint(ref bid,out tmp);
-            this.m_DWebBrowserEvents2CP = (System.Runtime.InteropServices.UCOMIConnectionPoint)tmp;
+            cpc.FindConnectionPoint(ref iid,out tmp);
+            this.m_DWebBrowserEvents2CP = tmp;
             // Created only after the connection point is stored, so the pair becomes non-null
             // together.
             this.m_aDWebBrowserEvents2Helpers = new ArrayList();
@@ -1847,14 +1847,14 @@ namespace SHDocVw
             // Interface ID of the legacy event interface, in the 16-byte layout Guid(byte[])
             // expects. The source object finds the connection point by this ID, so a changed byte
             // selects a different or missing connection point.
-            System.Guid bid = new System.Guid(new byte[] {
+            System.Guid iid = new System.Guid(new byte[] {
                 0xc2,0x2a,0xb2,0xea,0xc1,0x30,0xcf,0x11,0xa7,0xeb,0x0,0x0,
                 0xc0,0x5b,0xae,0xb} 
                 );
             // Throws on failure before either legacy field is set, so the next legacy subscription
             // retries.
-            cpc.FindConnectionPoint(ref bid,out tmp);
-            this.m_DWebBrowserEventsCP = (System.Runtime.InteropServices.UCOMIConnectionPoint)tmp;
+            cpc.FindConnectionPoint(ref iid,out tmp);
+            this.m_DWebBrowserEventsCP = tmp;
             // Set after the connection point so the legacy pair becomes non-null together.
             this.m_aDWebBrowserEventsHelpers = new ArrayList();
         }

@@ -48,12 +48,12 @@ namespace SHDocVw {
             UCOMIConnectionPointContainer pCPC = ((UCOMIConnectionPointContainer)(this));
             // Interface ID passed to FindConnectionPoint, built from its 16-byte layout. Every
             // helper in m_aDWebBrowserEvents2Helpers is advised on the point this ID selects.
-            Guid _EventItf = new System.Guid(new byte[] {160, 21, 167, 52, 135, 101, 208, 17, 146, 74, 0, 32, 175, 199, 172, 77});
-            pCPC.FindConnectionPoint(ref _EventItf, out pCP);
+            Guid iid = new System.Guid(new byte[] {160, 21, 167, 52, 135, 101, 208, 17, 146, 74, 0, 32, 175, 199, 172, 77});
+            pCPC.FindConnectionPoint(ref iid, out pCP);
             // Set just before the list is created. The two fields are filled together here and
             // cleared together in the remove methods. A null connection point is what makes the
             // add methods call this method.
-            this.m_DWebBrowserEvents2CP = ((UCOMIConnectionPoint)(pCP));
+            this.m_DWebBrowserEvents2CP = pCP;
             // Starts empty and gains one entry per successful Advise.
             this.m_aDWebBrowserEvents2Helpers = new System.Collections.ArrayList();
         }
@@ -78,14 +78,14 @@ namespace SHDocVw {
                 // Advise comes before the cookie is stored and the helper is listed. If it throws,
                 // the helper is never added, so the list only holds sinks the connection point has
                 // accepted.
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 // The cookie is the only handle Unadvise accepts for this sink. The remove methods
                 // read it back from the helper.
                 helperT.m_dwCookie = cookie;
                 // Only this one delegate field is set on the helper. The remove methods tell
                 // helpers apart by which field is non-null.
                 helperT.m_privacyStateChangeDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 // Released in finally, so a throwing FindConnectionPoint or Advise does not leave
@@ -158,10 +158,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_UpdatePageStatusDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -213,10 +213,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_PrintTemplateTeardownDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -268,10 +268,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_PrintTemplateInstantiationDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -323,10 +323,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_NavigateErrorDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -377,10 +377,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_FileDownloadDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -431,10 +431,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_SetSecureLockIconDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -485,10 +485,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_ClientToHostWindowDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -540,10 +540,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_WindowClosingDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -595,10 +595,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_WindowSetHeightDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -649,10 +649,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_WindowSetWidthDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -703,10 +703,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_WindowSetTopDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -757,10 +757,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_WindowSetLeftDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -810,10 +810,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_WindowSetResizableDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -864,10 +864,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_OnTheaterModeDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -918,10 +918,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_OnFullScreenDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -972,10 +972,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_OnStatusBarDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -1026,10 +1026,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_OnMenuBarDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -1080,10 +1080,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_OnToolBarDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -1134,10 +1134,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_OnVisibleDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -1188,10 +1188,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_OnQuitDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -1242,10 +1242,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_DocumentCompleteDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -1296,10 +1296,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_NavigateComplete2Delegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -1350,10 +1350,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_NewWindow2Delegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -1404,10 +1404,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_BeforeNavigate2Delegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -1459,10 +1459,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_PropertyChangeDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -1513,10 +1513,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_TitleChangeDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -1567,10 +1567,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_DownloadCompleteDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -1621,10 +1621,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_DownloadBeginDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -1675,10 +1675,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_CommandStateChangeDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -1729,10 +1729,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_ProgressChangeDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -1784,10 +1784,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents2_SinkHelper helperT = new DWebBrowserEvents2_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEvents2CP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEvents2CP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_StatusTextChangeDelegate = eventHandler;
-                this.m_aDWebBrowserEvents2Helpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEvents2Helpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -1837,11 +1837,11 @@ namespace SHDocVw {
             UCOMIConnectionPointContainer pCPC = ((UCOMIConnectionPointContainer)(this));
             // Interface ID for FindConnectionPoint, given by its 16-byte layout. It is distinct
             // from the one used in InitDWebBrowserEvents2.
-            Guid _EventItf = new System.Guid(new byte[] {194, 42, 178, 234, 193, 48, 207, 17, 167, 235, 0, 0, 192, 91, 174, 11});
-            pCPC.FindConnectionPoint(ref _EventItf, out pCP);
+            Guid iid = new System.Guid(new byte[] {194, 42, 178, 234, 193, 48, 207, 17, 167, 235, 0, 0, 192, 91, 174, 11});
+            pCPC.FindConnectionPoint(ref iid, out pCP);
             // As with the other interface, the connection point is set first and its null state
             // drives re-initialization.
-            this.m_DWebBrowserEventsCP = ((UCOMIConnectionPoint)(pCP));
+            this.m_DWebBrowserEventsCP = pCP;
             this.m_aDWebBrowserEventsHelpers = new System.Collections.ArrayList();
         }
         
@@ -1859,10 +1859,10 @@ namespace SHDocVw {
                 DWebBrowserEvents_SinkHelper helperT = new DWebBrowserEvents_SinkHelper();
                 int cookie = 0;
                 // If Advise throws, the helper is not recorded and the finally releases the lock.
-                this.m_DWebBrowserEventsCP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEventsCP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_PropertyChangeDelegate = eventHandler;
-                this.m_aDWebBrowserEventsHelpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEventsHelpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -1917,10 +1917,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents_SinkHelper helperT = new DWebBrowserEvents_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEventsCP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEventsCP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_WindowActivateDelegate = eventHandler;
-                this.m_aDWebBrowserEventsHelpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEventsHelpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -1971,10 +1971,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents_SinkHelper helperT = new DWebBrowserEvents_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEventsCP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEventsCP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_WindowResizeDelegate = eventHandler;
-                this.m_aDWebBrowserEventsHelpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEventsHelpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -2025,10 +2025,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents_SinkHelper helperT = new DWebBrowserEvents_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEventsCP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEventsCP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_WindowMoveDelegate = eventHandler;
-                this.m_aDWebBrowserEventsHelpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEventsHelpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -2080,10 +2080,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents_SinkHelper helperT = new DWebBrowserEvents_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEventsCP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEventsCP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_QuitDelegate = eventHandler;
-                this.m_aDWebBrowserEventsHelpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEventsHelpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -2134,10 +2134,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents_SinkHelper helperT = new DWebBrowserEvents_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEventsCP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEventsCP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_FrameNewWindowDelegate = eventHandler;
-                this.m_aDWebBrowserEventsHelpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEventsHelpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -2188,10 +2188,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents_SinkHelper helperT = new DWebBrowserEvents_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEventsCP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEventsCP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_FrameNavigateCompleteDelegate = eventHandler;
-                this.m_aDWebBrowserEventsHelpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEventsHelpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -2242,10 +2242,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents_SinkHelper helperT = new DWebBrowserEvents_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEventsCP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEventsCP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_FrameBeforeNavigateDelegate = eventHandler;
-                this.m_aDWebBrowserEventsHelpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEventsHelpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -2297,10 +2297,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents_SinkHelper helperT = new DWebBrowserEvents_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEventsCP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEventsCP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_TitleChangeDelegate = eventHandler;
-                this.m_aDWebBrowserEventsHelpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEventsHelpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -2352,10 +2352,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents_SinkHelper helperT = new DWebBrowserEvents_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEventsCP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEventsCP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_NewWindowDelegate = eventHandler;
-                this.m_aDWebBrowserEventsHelpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEventsHelpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -2407,10 +2407,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents_SinkHelper helperT = new DWebBrowserEvents_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEventsCP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEventsCP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_DownloadBeginDelegate = eventHandler;
-                this.m_aDWebBrowserEventsHelpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEventsHelpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -2461,10 +2461,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents_SinkHelper helperT = new DWebBrowserEvents_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEventsCP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEventsCP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_CommandStateChangeDelegate = eventHandler;
-                this.m_aDWebBrowserEventsHelpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEventsHelpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -2515,10 +2515,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents_SinkHelper helperT = new DWebBrowserEvents_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEventsCP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEventsCP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_DownloadCompleteDelegate = eventHandler;
-                this.m_aDWebBrowserEventsHelpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEventsHelpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -2569,10 +2569,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents_SinkHelper helperT = new DWebBrowserEvents_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEventsCP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEventsCP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_ProgressChangeDelegate = eventHandler;
-                this.m_aDWebBrowserEventsHelpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEventsHelpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -2623,10 +2623,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents_SinkHelper helperT = new DWebBrowserEvents_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEventsCP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEventsCP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_StatusTextChangeDelegate = eventHandler;
-                this.m_aDWebBrowserEventsHelpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEventsHelpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -2678,10 +2678,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents_SinkHelper helperT = new DWebBrowserEvents_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEventsCP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEventsCP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_NavigateCompleteDelegate = eventHandler;
-                this.m_aDWebBrowserEventsHelpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEventsHelpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -2732,10 +2732,10 @@ namespace SHDocVw {
                 }
                 DWebBrowserEvents_SinkHelper helperT = new DWebBrowserEvents_SinkHelper();
                 int cookie = 0;
-                this.m_DWebBrowserEventsCP.Advise(((object)(helperT)), out cookie);
+                this.m_DWebBrowserEventsCP.Advise(helperT, out cookie);
                 helperT.m_dwCookie = cookie;
                 helperT.m_BeforeNavigateDelegate = eventHandler;
-                this.m_aDWebBrowserEventsHelpers.Add(((object)(helperT)));
+                this.m_aDWebBrowserEventsHelpers.Add(helperT);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
