@@ -55,7 +55,7 @@ namespace SHDocVw
         /// </summary>
         private void InitDWebBrowserEvents2()
         {
-            System.Runtime.InteropServices.UCOMIConnectionPoint tmp = null;
+            System.Runtime.InteropServices.UCOMIConnectionPoint cp = null;
             // The cast queries this instance for the connection point container. If the instance
             // does not expose it, InvalidCastException is thrown before any field changes.
             System.Runtime.InteropServices.UCOMIConnectionPointContainer cpc = (System.Runtime.InteropServices.UCOMIConnectionPointContainer)this;
@@ -68,8 +68,8 @@ namespace SHDocVw
                 );
             // A failing lookup surfaces as an exception before the fields below are set. Both
             // fields then stay null, and the next subscription retries the lookup.
-            cpc.FindConnectionPoint(ref iid,out tmp);
-            this.m_DWebBrowserEvents2CP = tmp;
+            cpc.FindConnectionPoint(ref iid,out cp);
+            this.m_DWebBrowserEvents2CP = cp;
             // Created only after the connection point is stored, so the pair becomes non-null
             // together.
             this.m_aDWebBrowserEvents2Helpers = new ArrayList();
@@ -97,18 +97,18 @@ namespace SHDocVw
                     }
                     // A fresh helper per subscription. Each helper fills in only the delegate
                     // field of the event it was made for and leaves the others null.
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
                     // Advise runs before the helper is added to the list. If it throws, nothing
                     // has been recorded, and the finally block still releases the lock.
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
                     // The cookie is the only handle that can later close this one connection. It
                     // must be stored on the helper that was advised.
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_privacyStateChangeDelegate = value;
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_privacyStateChangeDelegate = value;
                     // Listed only after a successful Advise, so every listed helper has a live
                     // cookie.
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -127,19 +127,19 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
                         // Helpers made for other events share this list and have this field null.
                         // The null test skips them. A null value never matches, so removing null
                         // does nothing. Equals compares delegates by target and method, so an
                         // equivalent delegate instance also matches.
-                        if(tmp.m_privacyStateChangeDelegate != null && tmp.m_privacyStateChangeDelegate.Equals(value))
+                        if(helper.m_privacyStateChangeDelegate != null && helper.m_privacyStateChangeDelegate.Equals(value))
                         {
                             // The helper leaves the list before Unadvise is called. If Unadvise
                             // throws, the entry and its cookie are already gone from the list.
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
                             // Closes the COM connection opened for this helper with the cookie
                             // saved at add time.
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             // A count of 1 taken before RemoveAt means this was the last helper.
                             // Both fields are reset together, so the next add runs the lookup
                             // again.
@@ -175,12 +175,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_UpdatePageStatusDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_UpdatePageStatusDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -195,11 +195,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_UpdatePageStatusDelegate != null && tmp.m_UpdatePageStatusDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_UpdatePageStatusDelegate != null && helper.m_UpdatePageStatusDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -229,12 +229,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_PrintTemplateTeardownDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_PrintTemplateTeardownDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -249,11 +249,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_PrintTemplateTeardownDelegate != null && tmp.m_PrintTemplateTeardownDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_PrintTemplateTeardownDelegate != null && helper.m_PrintTemplateTeardownDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -283,12 +283,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_PrintTemplateInstantiationDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_PrintTemplateInstantiationDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -303,11 +303,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_PrintTemplateInstantiationDelegate != null && tmp.m_PrintTemplateInstantiationDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_PrintTemplateInstantiationDelegate != null && helper.m_PrintTemplateInstantiationDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -337,12 +337,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_NavigateErrorDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_NavigateErrorDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -357,11 +357,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_NavigateErrorDelegate != null && tmp.m_NavigateErrorDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_NavigateErrorDelegate != null && helper.m_NavigateErrorDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -391,12 +391,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_FileDownloadDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_FileDownloadDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -411,11 +411,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_FileDownloadDelegate != null && tmp.m_FileDownloadDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_FileDownloadDelegate != null && helper.m_FileDownloadDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -445,12 +445,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_SetSecureLockIconDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_SetSecureLockIconDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -465,11 +465,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_SetSecureLockIconDelegate != null && tmp.m_SetSecureLockIconDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_SetSecureLockIconDelegate != null && helper.m_SetSecureLockIconDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -499,12 +499,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_ClientToHostWindowDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_ClientToHostWindowDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -519,11 +519,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_ClientToHostWindowDelegate != null && tmp.m_ClientToHostWindowDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_ClientToHostWindowDelegate != null && helper.m_ClientToHostWindowDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -553,12 +553,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_WindowClosingDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_WindowClosingDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -573,11 +573,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_WindowClosingDelegate != null && tmp.m_WindowClosingDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_WindowClosingDelegate != null && helper.m_WindowClosingDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -607,12 +607,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_WindowSetHeightDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_WindowSetHeightDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -627,11 +627,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_WindowSetHeightDelegate != null && tmp.m_WindowSetHeightDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_WindowSetHeightDelegate != null && helper.m_WindowSetHeightDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -661,12 +661,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_WindowSetWidthDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_WindowSetWidthDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -681,11 +681,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_WindowSetWidthDelegate != null && tmp.m_WindowSetWidthDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_WindowSetWidthDelegate != null && helper.m_WindowSetWidthDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -715,12 +715,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_WindowSetTopDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_WindowSetTopDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -735,11 +735,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_WindowSetTopDelegate != null && tmp.m_WindowSetTopDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_WindowSetTopDelegate != null && helper.m_WindowSetTopDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -769,12 +769,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_WindowSetLeftDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_WindowSetLeftDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -789,11 +789,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_WindowSetLeftDelegate != null && tmp.m_WindowSetLeftDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_WindowSetLeftDelegate != null && helper.m_WindowSetLeftDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -823,12 +823,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_WindowSetResizableDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_WindowSetResizableDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -843,11 +843,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_WindowSetResizableDelegate != null && tmp.m_WindowSetResizableDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_WindowSetResizableDelegate != null && helper.m_WindowSetResizableDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -877,12 +877,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_OnTheaterModeDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_OnTheaterModeDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -897,11 +897,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_OnTheaterModeDelegate != null && tmp.m_OnTheaterModeDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_OnTheaterModeDelegate != null && helper.m_OnTheaterModeDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -931,12 +931,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_OnFullScreenDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_OnFullScreenDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -951,11 +951,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_OnFullScreenDelegate != null && tmp.m_OnFullScreenDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_OnFullScreenDelegate != null && helper.m_OnFullScreenDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -984,12 +984,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_OnStatusBarDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_OnStatusBarDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -1004,11 +1004,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_OnStatusBarDelegate != null && tmp.m_OnStatusBarDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_OnStatusBarDelegate != null && helper.m_OnStatusBarDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -1037,12 +1037,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_OnMenuBarDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_OnMenuBarDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -1057,11 +1057,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_OnMenuBarDelegate != null && tmp.m_OnMenuBarDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_OnMenuBarDelegate != null && helper.m_OnMenuBarDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -1090,12 +1090,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_OnToolBarDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_OnToolBarDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -1110,11 +1110,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_OnToolBarDelegate != null && tmp.m_OnToolBarDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_OnToolBarDelegate != null && helper.m_OnToolBarDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -1143,12 +1143,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_OnVisibleDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_OnVisibleDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -1163,11 +1163,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_OnVisibleDelegate != null && tmp.m_OnVisibleDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_OnVisibleDelegate != null && helper.m_OnVisibleDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -1198,12 +1198,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_OnQuitDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_OnQuitDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -1218,11 +1218,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_OnQuitDelegate != null && tmp.m_OnQuitDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_OnQuitDelegate != null && helper.m_OnQuitDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -1252,12 +1252,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_DocumentCompleteDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_DocumentCompleteDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -1272,11 +1272,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_DocumentCompleteDelegate != null && tmp.m_DocumentCompleteDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_DocumentCompleteDelegate != null && helper.m_DocumentCompleteDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -1307,12 +1307,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_NavigateComplete2Delegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_NavigateComplete2Delegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -1327,11 +1327,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_NavigateComplete2Delegate != null && tmp.m_NavigateComplete2Delegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_NavigateComplete2Delegate != null && helper.m_NavigateComplete2Delegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -1361,12 +1361,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_NewWindow2Delegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_NewWindow2Delegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -1381,11 +1381,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_NewWindow2Delegate != null && tmp.m_NewWindow2Delegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_NewWindow2Delegate != null && helper.m_NewWindow2Delegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -1415,12 +1415,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_BeforeNavigate2Delegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_BeforeNavigate2Delegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -1435,11 +1435,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_BeforeNavigate2Delegate != null && tmp.m_BeforeNavigate2Delegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_BeforeNavigate2Delegate != null && helper.m_BeforeNavigate2Delegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -1470,12 +1470,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_PropertyChangeDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_PropertyChangeDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -1490,11 +1490,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_PropertyChangeDelegate != null && tmp.m_PropertyChangeDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_PropertyChangeDelegate != null && helper.m_PropertyChangeDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -1524,12 +1524,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_TitleChangeDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_TitleChangeDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -1544,11 +1544,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_TitleChangeDelegate != null && tmp.m_TitleChangeDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_TitleChangeDelegate != null && helper.m_TitleChangeDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -1578,12 +1578,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_DownloadCompleteDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_DownloadCompleteDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -1598,11 +1598,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_DownloadCompleteDelegate != null && tmp.m_DownloadCompleteDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_DownloadCompleteDelegate != null && helper.m_DownloadCompleteDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -1632,12 +1632,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_DownloadBeginDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_DownloadBeginDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -1652,11 +1652,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_DownloadBeginDelegate != null && tmp.m_DownloadBeginDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_DownloadBeginDelegate != null && helper.m_DownloadBeginDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -1686,12 +1686,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_CommandStateChangeDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_CommandStateChangeDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -1706,11 +1706,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_CommandStateChangeDelegate != null && tmp.m_CommandStateChangeDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_CommandStateChangeDelegate != null && helper.m_CommandStateChangeDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -1740,12 +1740,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_ProgressChangeDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_ProgressChangeDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -1760,11 +1760,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_ProgressChangeDelegate != null && tmp.m_ProgressChangeDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_ProgressChangeDelegate != null && helper.m_ProgressChangeDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -1794,12 +1794,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents2();
                     }
-                    DWebBrowserEvents2_SinkHelper tmp = new DWebBrowserEvents2_SinkHelper();
+                    DWebBrowserEvents2_SinkHelper helper = new DWebBrowserEvents2_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEvents2CP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_StatusTextChangeDelegate = value;
-                    this.m_aDWebBrowserEvents2Helpers.Add(tmp);
+                    this.m_DWebBrowserEvents2CP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_StatusTextChangeDelegate = value;
+                    this.m_aDWebBrowserEvents2Helpers.Add(helper);
                 }
                 finally
                 {
@@ -1814,11 +1814,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEvents2Helpers == null) ? 0 : this.m_aDWebBrowserEvents2Helpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents2_SinkHelper tmp = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
-                        if(tmp.m_StatusTextChangeDelegate != null && tmp.m_StatusTextChangeDelegate.Equals(value))
+                        DWebBrowserEvents2_SinkHelper helper = (DWebBrowserEvents2_SinkHelper)this.m_aDWebBrowserEvents2Helpers[i];
+                        if(helper.m_StatusTextChangeDelegate != null && helper.m_StatusTextChangeDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEvents2Helpers.RemoveAt(i);
-                            this.m_DWebBrowserEvents2CP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEvents2CP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEvents2CP = null;
                                 this.m_aDWebBrowserEvents2Helpers = null;
@@ -1840,7 +1840,7 @@ namespace SHDocVw
         /// </summary>
         private void InitDWebBrowserEvents()
         {
-            System.Runtime.InteropServices.UCOMIConnectionPoint tmp = null;
+            System.Runtime.InteropServices.UCOMIConnectionPoint cp = null;
             // Same container cast as for the current interface. An InvalidCastException leaves
             // both legacy fields null.
             System.Runtime.InteropServices.UCOMIConnectionPointContainer cpc = (System.Runtime.InteropServices.UCOMIConnectionPointContainer)this;
@@ -1853,8 +1853,8 @@ namespace SHDocVw
                 );
             // Throws on failure before either legacy field is set, so the next legacy subscription
             // retries.
-            cpc.FindConnectionPoint(ref iid,out tmp);
-            this.m_DWebBrowserEventsCP = tmp;
+            cpc.FindConnectionPoint(ref iid,out cp);
+            this.m_DWebBrowserEventsCP = cp;
             // Set after the connection point so the legacy pair becomes non-null together.
             this.m_aDWebBrowserEventsHelpers = new ArrayList();
         }
@@ -1877,14 +1877,14 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents();
                     }
-                    DWebBrowserEvents_SinkHelper tmp = new DWebBrowserEvents_SinkHelper();
+                    DWebBrowserEvents_SinkHelper helper = new DWebBrowserEvents_SinkHelper();
                     int dwCookie = 0;
                     // Advise happens before the helper is listed. A throw leaves the list
                     // unchanged and the finally block still releases the monitor.
-                    this.m_DWebBrowserEventsCP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_PropertyChangeDelegate = value;
-                    this.m_aDWebBrowserEventsHelpers.Add(tmp);
+                    this.m_DWebBrowserEventsCP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_PropertyChangeDelegate = value;
+                    this.m_aDWebBrowserEventsHelpers.Add(helper);
                 }
                 finally
                 {
@@ -1901,13 +1901,13 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
+                        DWebBrowserEvents_SinkHelper helper = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
                         // A non-null m_PropertyChangeDelegate identifies helpers made for this
                         // event among all legacy helpers. A null value matches nothing.
-                        if(tmp.m_PropertyChangeDelegate != null && tmp.m_PropertyChangeDelegate.Equals(value))
+                        if(helper.m_PropertyChangeDelegate != null && helper.m_PropertyChangeDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEventsHelpers.RemoveAt(i);
-                            this.m_DWebBrowserEventsCP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEventsCP.Unadvise(helper.m_dwCookie);
                             // Count was taken before RemoveAt, so 1 means the legacy list is now
                             // empty. Both legacy fields are reset and the next legacy add looks
                             // the connection point up again.
@@ -1942,12 +1942,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents();
                     }
-                    DWebBrowserEvents_SinkHelper tmp = new DWebBrowserEvents_SinkHelper();
+                    DWebBrowserEvents_SinkHelper helper = new DWebBrowserEvents_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEventsCP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_WindowActivateDelegate = value;
-                    this.m_aDWebBrowserEventsHelpers.Add(tmp);
+                    this.m_DWebBrowserEventsCP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_WindowActivateDelegate = value;
+                    this.m_aDWebBrowserEventsHelpers.Add(helper);
                 }
                 finally
                 {
@@ -1962,11 +1962,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
-                        if(tmp.m_WindowActivateDelegate != null && tmp.m_WindowActivateDelegate.Equals(value))
+                        DWebBrowserEvents_SinkHelper helper = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
+                        if(helper.m_WindowActivateDelegate != null && helper.m_WindowActivateDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEventsHelpers.RemoveAt(i);
-                            this.m_DWebBrowserEventsCP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEventsCP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEventsCP = null;
                                 this.m_aDWebBrowserEventsHelpers = null;
@@ -1996,12 +1996,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents();
                     }
-                    DWebBrowserEvents_SinkHelper tmp = new DWebBrowserEvents_SinkHelper();
+                    DWebBrowserEvents_SinkHelper helper = new DWebBrowserEvents_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEventsCP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_WindowResizeDelegate = value;
-                    this.m_aDWebBrowserEventsHelpers.Add(tmp);
+                    this.m_DWebBrowserEventsCP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_WindowResizeDelegate = value;
+                    this.m_aDWebBrowserEventsHelpers.Add(helper);
                 }
                 finally
                 {
@@ -2016,11 +2016,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
-                        if(tmp.m_WindowResizeDelegate != null && tmp.m_WindowResizeDelegate.Equals(value))
+                        DWebBrowserEvents_SinkHelper helper = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
+                        if(helper.m_WindowResizeDelegate != null && helper.m_WindowResizeDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEventsHelpers.RemoveAt(i);
-                            this.m_DWebBrowserEventsCP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEventsCP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEventsCP = null;
                                 this.m_aDWebBrowserEventsHelpers = null;
@@ -2050,12 +2050,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents();
                     }
-                    DWebBrowserEvents_SinkHelper tmp = new DWebBrowserEvents_SinkHelper();
+                    DWebBrowserEvents_SinkHelper helper = new DWebBrowserEvents_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEventsCP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_WindowMoveDelegate = value;
-                    this.m_aDWebBrowserEventsHelpers.Add(tmp);
+                    this.m_DWebBrowserEventsCP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_WindowMoveDelegate = value;
+                    this.m_aDWebBrowserEventsHelpers.Add(helper);
                 }
                 finally
                 {
@@ -2070,11 +2070,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
-                        if(tmp.m_WindowMoveDelegate != null && tmp.m_WindowMoveDelegate.Equals(value))
+                        DWebBrowserEvents_SinkHelper helper = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
+                        if(helper.m_WindowMoveDelegate != null && helper.m_WindowMoveDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEventsHelpers.RemoveAt(i);
-                            this.m_DWebBrowserEventsCP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEventsCP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEventsCP = null;
                                 this.m_aDWebBrowserEventsHelpers = null;
@@ -2104,12 +2104,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents();
                     }
-                    DWebBrowserEvents_SinkHelper tmp = new DWebBrowserEvents_SinkHelper();
+                    DWebBrowserEvents_SinkHelper helper = new DWebBrowserEvents_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEventsCP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_QuitDelegate = value;
-                    this.m_aDWebBrowserEventsHelpers.Add(tmp);
+                    this.m_DWebBrowserEventsCP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_QuitDelegate = value;
+                    this.m_aDWebBrowserEventsHelpers.Add(helper);
                 }
                 finally
                 {
@@ -2124,11 +2124,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
-                        if(tmp.m_QuitDelegate != null && tmp.m_QuitDelegate.Equals(value))
+                        DWebBrowserEvents_SinkHelper helper = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
+                        if(helper.m_QuitDelegate != null && helper.m_QuitDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEventsHelpers.RemoveAt(i);
-                            this.m_DWebBrowserEventsCP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEventsCP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEventsCP = null;
                                 this.m_aDWebBrowserEventsHelpers = null;
@@ -2158,12 +2158,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents();
                     }
-                    DWebBrowserEvents_SinkHelper tmp = new DWebBrowserEvents_SinkHelper();
+                    DWebBrowserEvents_SinkHelper helper = new DWebBrowserEvents_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEventsCP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_FrameNewWindowDelegate = value;
-                    this.m_aDWebBrowserEventsHelpers.Add(tmp);
+                    this.m_DWebBrowserEventsCP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_FrameNewWindowDelegate = value;
+                    this.m_aDWebBrowserEventsHelpers.Add(helper);
                 }
                 finally
                 {
@@ -2178,11 +2178,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
-                        if(tmp.m_FrameNewWindowDelegate != null && tmp.m_FrameNewWindowDelegate.Equals(value))
+                        DWebBrowserEvents_SinkHelper helper = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
+                        if(helper.m_FrameNewWindowDelegate != null && helper.m_FrameNewWindowDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEventsHelpers.RemoveAt(i);
-                            this.m_DWebBrowserEventsCP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEventsCP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEventsCP = null;
                                 this.m_aDWebBrowserEventsHelpers = null;
@@ -2212,12 +2212,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents();
                     }
-                    DWebBrowserEvents_SinkHelper tmp = new DWebBrowserEvents_SinkHelper();
+                    DWebBrowserEvents_SinkHelper helper = new DWebBrowserEvents_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEventsCP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_FrameNavigateCompleteDelegate = value;
-                    this.m_aDWebBrowserEventsHelpers.Add(tmp);
+                    this.m_DWebBrowserEventsCP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_FrameNavigateCompleteDelegate = value;
+                    this.m_aDWebBrowserEventsHelpers.Add(helper);
                 }
                 finally
                 {
@@ -2232,11 +2232,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
-                        if(tmp.m_FrameNavigateCompleteDelegate != null && tmp.m_FrameNavigateCompleteDelegate.Equals(value))
+                        DWebBrowserEvents_SinkHelper helper = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
+                        if(helper.m_FrameNavigateCompleteDelegate != null && helper.m_FrameNavigateCompleteDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEventsHelpers.RemoveAt(i);
-                            this.m_DWebBrowserEventsCP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEventsCP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEventsCP = null;
                                 this.m_aDWebBrowserEventsHelpers = null;
@@ -2266,12 +2266,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents();
                     }
-                    DWebBrowserEvents_SinkHelper tmp = new DWebBrowserEvents_SinkHelper();
+                    DWebBrowserEvents_SinkHelper helper = new DWebBrowserEvents_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEventsCP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_FrameBeforeNavigateDelegate = value;
-                    this.m_aDWebBrowserEventsHelpers.Add(tmp);
+                    this.m_DWebBrowserEventsCP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_FrameBeforeNavigateDelegate = value;
+                    this.m_aDWebBrowserEventsHelpers.Add(helper);
                 }
                 finally
                 {
@@ -2286,11 +2286,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
-                        if(tmp.m_FrameBeforeNavigateDelegate != null && tmp.m_FrameBeforeNavigateDelegate.Equals(value))
+                        DWebBrowserEvents_SinkHelper helper = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
+                        if(helper.m_FrameBeforeNavigateDelegate != null && helper.m_FrameBeforeNavigateDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEventsHelpers.RemoveAt(i);
-                            this.m_DWebBrowserEventsCP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEventsCP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEventsCP = null;
                                 this.m_aDWebBrowserEventsHelpers = null;
@@ -2321,12 +2321,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents();
                     }
-                    DWebBrowserEvents_SinkHelper tmp = new DWebBrowserEvents_SinkHelper();
+                    DWebBrowserEvents_SinkHelper helper = new DWebBrowserEvents_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEventsCP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_TitleChangeDelegate = value;
-                    this.m_aDWebBrowserEventsHelpers.Add(tmp);
+                    this.m_DWebBrowserEventsCP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_TitleChangeDelegate = value;
+                    this.m_aDWebBrowserEventsHelpers.Add(helper);
                 }
                 finally
                 {
@@ -2341,11 +2341,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
-                        if(tmp.m_TitleChangeDelegate != null && tmp.m_TitleChangeDelegate.Equals(value))
+                        DWebBrowserEvents_SinkHelper helper = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
+                        if(helper.m_TitleChangeDelegate != null && helper.m_TitleChangeDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEventsHelpers.RemoveAt(i);
-                            this.m_DWebBrowserEventsCP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEventsCP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEventsCP = null;
                                 this.m_aDWebBrowserEventsHelpers = null;
@@ -2375,12 +2375,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents();
                     }
-                    DWebBrowserEvents_SinkHelper tmp = new DWebBrowserEvents_SinkHelper();
+                    DWebBrowserEvents_SinkHelper helper = new DWebBrowserEvents_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEventsCP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_NewWindowDelegate = value;
-                    this.m_aDWebBrowserEventsHelpers.Add(tmp);
+                    this.m_DWebBrowserEventsCP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_NewWindowDelegate = value;
+                    this.m_aDWebBrowserEventsHelpers.Add(helper);
                 }
                 finally
                 {
@@ -2395,11 +2395,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
-                        if(tmp.m_NewWindowDelegate != null && tmp.m_NewWindowDelegate.Equals(value))
+                        DWebBrowserEvents_SinkHelper helper = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
+                        if(helper.m_NewWindowDelegate != null && helper.m_NewWindowDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEventsHelpers.RemoveAt(i);
-                            this.m_DWebBrowserEventsCP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEventsCP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEventsCP = null;
                                 this.m_aDWebBrowserEventsHelpers = null;
@@ -2429,12 +2429,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents();
                     }
-                    DWebBrowserEvents_SinkHelper tmp = new DWebBrowserEvents_SinkHelper();
+                    DWebBrowserEvents_SinkHelper helper = new DWebBrowserEvents_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEventsCP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_DownloadBeginDelegate = value;
-                    this.m_aDWebBrowserEventsHelpers.Add(tmp);
+                    this.m_DWebBrowserEventsCP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_DownloadBeginDelegate = value;
+                    this.m_aDWebBrowserEventsHelpers.Add(helper);
                 }
                 finally
                 {
@@ -2449,11 +2449,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
-                        if(tmp.m_DownloadBeginDelegate != null && tmp.m_DownloadBeginDelegate.Equals(value))
+                        DWebBrowserEvents_SinkHelper helper = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
+                        if(helper.m_DownloadBeginDelegate != null && helper.m_DownloadBeginDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEventsHelpers.RemoveAt(i);
-                            this.m_DWebBrowserEventsCP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEventsCP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEventsCP = null;
                                 this.m_aDWebBrowserEventsHelpers = null;
@@ -2484,12 +2484,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents();
                     }
-                    DWebBrowserEvents_SinkHelper tmp = new DWebBrowserEvents_SinkHelper();
+                    DWebBrowserEvents_SinkHelper helper = new DWebBrowserEvents_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEventsCP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_CommandStateChangeDelegate = value;
-                    this.m_aDWebBrowserEventsHelpers.Add(tmp);
+                    this.m_DWebBrowserEventsCP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_CommandStateChangeDelegate = value;
+                    this.m_aDWebBrowserEventsHelpers.Add(helper);
                 }
                 finally
                 {
@@ -2504,11 +2504,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
-                        if(tmp.m_CommandStateChangeDelegate != null && tmp.m_CommandStateChangeDelegate.Equals(value))
+                        DWebBrowserEvents_SinkHelper helper = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
+                        if(helper.m_CommandStateChangeDelegate != null && helper.m_CommandStateChangeDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEventsHelpers.RemoveAt(i);
-                            this.m_DWebBrowserEventsCP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEventsCP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEventsCP = null;
                                 this.m_aDWebBrowserEventsHelpers = null;
@@ -2538,12 +2538,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents();
                     }
-                    DWebBrowserEvents_SinkHelper tmp = new DWebBrowserEvents_SinkHelper();
+                    DWebBrowserEvents_SinkHelper helper = new DWebBrowserEvents_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEventsCP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_DownloadCompleteDelegate = value;
-                    this.m_aDWebBrowserEventsHelpers.Add(tmp);
+                    this.m_DWebBrowserEventsCP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_DownloadCompleteDelegate = value;
+                    this.m_aDWebBrowserEventsHelpers.Add(helper);
                 }
                 finally
                 {
@@ -2558,11 +2558,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
-                        if(tmp.m_DownloadCompleteDelegate != null && tmp.m_DownloadCompleteDelegate.Equals(value))
+                        DWebBrowserEvents_SinkHelper helper = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
+                        if(helper.m_DownloadCompleteDelegate != null && helper.m_DownloadCompleteDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEventsHelpers.RemoveAt(i);
-                            this.m_DWebBrowserEventsCP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEventsCP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEventsCP = null;
                                 this.m_aDWebBrowserEventsHelpers = null;
@@ -2592,12 +2592,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents();
                     }
-                    DWebBrowserEvents_SinkHelper tmp = new DWebBrowserEvents_SinkHelper();
+                    DWebBrowserEvents_SinkHelper helper = new DWebBrowserEvents_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEventsCP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_ProgressChangeDelegate = value;
-                    this.m_aDWebBrowserEventsHelpers.Add(tmp);
+                    this.m_DWebBrowserEventsCP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_ProgressChangeDelegate = value;
+                    this.m_aDWebBrowserEventsHelpers.Add(helper);
                 }
                 finally
                 {
@@ -2612,11 +2612,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
-                        if(tmp.m_ProgressChangeDelegate != null && tmp.m_ProgressChangeDelegate.Equals(value))
+                        DWebBrowserEvents_SinkHelper helper = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
+                        if(helper.m_ProgressChangeDelegate != null && helper.m_ProgressChangeDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEventsHelpers.RemoveAt(i);
-                            this.m_DWebBrowserEventsCP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEventsCP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEventsCP = null;
                                 this.m_aDWebBrowserEventsHelpers = null;
@@ -2646,12 +2646,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents();
                     }
-                    DWebBrowserEvents_SinkHelper tmp = new DWebBrowserEvents_SinkHelper();
+                    DWebBrowserEvents_SinkHelper helper = new DWebBrowserEvents_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEventsCP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_StatusTextChangeDelegate = value;
-                    this.m_aDWebBrowserEventsHelpers.Add(tmp);
+                    this.m_DWebBrowserEventsCP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_StatusTextChangeDelegate = value;
+                    this.m_aDWebBrowserEventsHelpers.Add(helper);
                 }
                 finally
                 {
@@ -2666,11 +2666,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
-                        if(tmp.m_StatusTextChangeDelegate != null && tmp.m_StatusTextChangeDelegate.Equals(value))
+                        DWebBrowserEvents_SinkHelper helper = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
+                        if(helper.m_StatusTextChangeDelegate != null && helper.m_StatusTextChangeDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEventsHelpers.RemoveAt(i);
-                            this.m_DWebBrowserEventsCP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEventsCP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEventsCP = null;
                                 this.m_aDWebBrowserEventsHelpers = null;
@@ -2701,12 +2701,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents();
                     }
-                    DWebBrowserEvents_SinkHelper tmp = new DWebBrowserEvents_SinkHelper();
+                    DWebBrowserEvents_SinkHelper helper = new DWebBrowserEvents_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEventsCP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_NavigateCompleteDelegate = value;
-                    this.m_aDWebBrowserEventsHelpers.Add(tmp);
+                    this.m_DWebBrowserEventsCP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_NavigateCompleteDelegate = value;
+                    this.m_aDWebBrowserEventsHelpers.Add(helper);
                 }
                 finally
                 {
@@ -2721,11 +2721,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
-                        if(tmp.m_NavigateCompleteDelegate != null && tmp.m_NavigateCompleteDelegate.Equals(value))
+                        DWebBrowserEvents_SinkHelper helper = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
+                        if(helper.m_NavigateCompleteDelegate != null && helper.m_NavigateCompleteDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEventsHelpers.RemoveAt(i);
-                            this.m_DWebBrowserEventsCP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEventsCP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEventsCP = null;
                                 this.m_aDWebBrowserEventsHelpers = null;
@@ -2755,12 +2755,12 @@ namespace SHDocVw
                     {
                         InitDWebBrowserEvents();
                     }
-                    DWebBrowserEvents_SinkHelper tmp = new DWebBrowserEvents_SinkHelper();
+                    DWebBrowserEvents_SinkHelper helper = new DWebBrowserEvents_SinkHelper();
                     int dwCookie = 0;
-                    this.m_DWebBrowserEventsCP.Advise(tmp,out dwCookie);
-                    tmp.m_dwCookie = dwCookie;
-                    tmp.m_BeforeNavigateDelegate = value;
-                    this.m_aDWebBrowserEventsHelpers.Add(tmp);
+                    this.m_DWebBrowserEventsCP.Advise(helper,out dwCookie);
+                    helper.m_dwCookie = dwCookie;
+                    helper.m_BeforeNavigateDelegate = value;
+                    this.m_aDWebBrowserEventsHelpers.Add(helper);
                 }
                 finally
                 {
@@ -2775,11 +2775,11 @@ namespace SHDocVw
                     int Count = (this.m_aDWebBrowserEventsHelpers == null) ? 0 : this.m_aDWebBrowserEventsHelpers.Count;
                     for(int i = 0;i < Count;i++)
                     {
-                        DWebBrowserEvents_SinkHelper tmp = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
-                        if(tmp.m_BeforeNavigateDelegate != null && tmp.m_BeforeNavigateDelegate.Equals(value))
+                        DWebBrowserEvents_SinkHelper helper = (DWebBrowserEvents_SinkHelper)this.m_aDWebBrowserEventsHelpers[i];
+                        if(helper.m_BeforeNavigateDelegate != null && helper.m_BeforeNavigateDelegate.Equals(value))
                         {
                             this.m_aDWebBrowserEventsHelpers.RemoveAt(i);
-                            this.m_DWebBrowserEventsCP.Unadvise(tmp.m_dwCookie);
+                            this.m_DWebBrowserEventsCP.Unadvise(helper.m_dwCookie);
                             if(Count <= 1) {
                                 this.m_DWebBrowserEventsCP = null;
                                 this.m_aDWebBrowserEventsHelpers = null;
